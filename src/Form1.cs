@@ -1,0 +1,737 @@
+/*
+ * Implements the matrix editor and the outranking calculation of the decision form, working
+ * entirely through controls created at run time and found again by name. Cell boxes are named
+ * tb{alternative+8}-{criterion+8}, weights tbv{criterion+8}, direction checkboxes chk{criterion},
+ * alternative names tbsoton{alternative+8} and criterion names tbsatr{criterion+8}, so index 9 is
+ * always the first row or column. new_satr and new_soton grow the grid by one alternative or one
+ * criterion next to the existing controls. button2_Click validates the grid, normalises and
+ * weights it, builds concordance and discordance matrices, and writes a ranking into panel2.
+ * reset_matris removes everything again. The counts x and y, the flags create_matris and
+ * run_tester, and the result arrays are form fields shared by these methods.
+ */
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace topsis3
+{
+    public partial class Form1 : Form
+    {
+        #region methods
+        /// <summary>
+        /// Runs the whole calculation only after a matrix exists. Validation comes first, and each
+        /// later stage reads the cell text boxes again instead of a cached copy, so the order of
+        /// the stages matters.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            #region محاسبات
+            if (create_matris == false)
+            { MessageBox.Show("لطفا ابتدا ماتریس مورد نظر را بسازید و مقدار دهی نمایید", "خطا"); }
+            else
+            {
+                // stop halts the calculation after any validation failure. stoop2 marks a failure
+                // in the cell check only, so the weight check and checkboxok are skipped in that
+                // case.
+                Boolean ok;
+                Double value=0;
+                bool stop=false;
+                bool stoop2 = false;
+                progressBar1.Visible = true;
+
+                // Progress is yy*100/(y+8), and yy never exceeds y+8, so it ends at exactly 100
+                // and stays inside the bar's default 0–100 range; with y=3 it steps through 81, 90
+                // and 100.
+                for (int yy = 9; yy <= y + 8; yy++)
+                {
+                    progressBar1.Value = (yy * 100) / (y + 8);
+
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        // The lookup searches nested panels recursively by name and takes the
+                        // first match.
+                        TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+
+                        // TryParse uses the current culture, so the decimal separator must match
+                        // the Windows regional setting; the second message below warns about
+                        // exactly this.
+                        ok = Double.TryParse(tttt.Text, out value);
+                        if (ok == false)
+                        {
+                            MessageBox.Show("ماتریس تصمیم را تکمیل کنید", "خطا");
+                            MessageBox.Show("در وارد کردن اعداد اعشاری دقت نمایید. بسته به تعریف ویندوز ممکن است به جای نقطه از / به عنوان اعشار استفاده شود.", "توجه");
+
+                            stop = true;
+                            stoop2 = true;
+                            // break only leaves the inner loop, so pushing yy past y+8 also ends
+                            // the outer loop, and the two messages appear once.
+                            yy = y + 9;
+                            progressBar1.Visible = false;
+                            break;
+                        }
+                    }
+                }
+                if(stoop2==false)
+                {
+                    // checkboxok is reached only when radioButton1 is selected and every cell has
+                    // parsed.
+                    if (radioButton1.Checked == true)
+                    {
+                        checkboxok();
+                    }
+                }
+                if (stoop2 == false)
+                {
+                    for (int yy = 9; yy <= y + 8; yy++)
+                    {
+                        TextBox tttt = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+
+                        ok = Double.TryParse(tttt.Text, out value);
+                        if (ok == false)
+                        {
+                            MessageBox.Show("وزن شاخص‌ها وارد نشده است", "خطا");
+                            stop = true;
+                            yy = y + 9;
+                            progressBar1.Visible = false;
+                            break;
+                        }
+                    }
+                }
+               
+
+
+                // array9 stores the raw values criterion-major, at index criterion*x +
+                // alternative. For example, with x=3 the cell tb10-11 (second alternative, third
+                // criterion) lands at 2*3+1 = 7.
+                if (stop == false)
+                {
+                    int array9ij = 0;
+                   
+                    for (int yy = 9; yy <= y + 8; yy++)
+                    {
+                        for (int xx = 9; xx <= x + 8; xx++)
+                        {
+                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            array9[array9ij] = Double.Parse(tttt.Text);
+                            
+                            array9ij++;
+                        }
+                    }
+
+                    array9ij = 0;
+                    int array99ij = 0;
+                    // Vector normalisation per criterion: each value is divided by the square root
+                    // of the sum of squares of its column, and the result goes into array99 in the
+                    // same criterion-major order. For example, column values 3 and 4 give a root
+                    // of 5 and normalised values 0.6 and 0.8.
+                    for (int yy = 9; yy <= y + 8; yy++)
+                    {
+                        double sum2 = 0;
+
+                        for (int xx = 9; xx <= x + 8; xx++)
+                        {
+                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            sum2 = sum2 + (Math.Pow(Double.Parse(tttt.Text), 2));
+                            progressBar1.Value = (yy * 100) / (y + 8);
+                           
+                        }
+                        sum2 = Math.Sqrt(sum2);
+
+                        double sum3=0;
+                        for (int xx = 9; xx <= x + 8; xx++)
+                        {
+                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            sum3 = Double.Parse(tttt.Text) / sum2;
+                            array99[array99ij] = Math.Round(sum3, 8);
+                            array99ij++;
+                        }
+                    }
+                    array9ij = 0;
+                    array99ij = 0;
+                    int array98ij = 0;
+                    for (int yy = 9; yy <= y + 8; yy++)
+                    {
+                        double sum = 0;
+                        for (int xx = 9; xx <= x + 8; xx++)
+                        {
+                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            TextBox tttt2 = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+
+                            sum = (array99[array99ij] * Double.Parse(tttt2.Text));
+                            tttt.Text = sum.ToString();
+
+                            array98[array98ij] = Math.Round(sum, 6);
+                            array98ij++;
+                            array99ij++;
+                            progressBar1.Value = (yy * 100) / (y + 8);
+                        }
+                    }
+                    #region جواب مثبت و منفی
+                    double[] array10 = new double[y];
+                    double[,,] array11 = new double[x, x, y];
+                    double[,,] array12 = new double[x, x, y];
+
+                    // Builds concordance and discordance sets for each ordered pair (row
+                    // alternative xx, column alternative xxx) and each criterion. array11 holds
+                    // the 1-based criterion number when the criterion is concordant and -99
+                    // otherwise, and array12 is the mirror for discordance. The diagonal gets -98
+                    // in both. Later stages only test whether a value is greater than zero.
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        {
+                            for (int yy = 9; yy <= y + 8; yy++)
+                            {
+                                TextBox ttbb = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                                if (xxx != xx)
+                                {
+                                    TextBox tttt = this.Controls.Find("tb" + xxx + "-" + yy, true).FirstOrDefault() as TextBox;
+                                    CheckBox chkbox78 = this.Controls.Find("chk" + (yy - 8), true).FirstOrDefault() as CheckBox;
+
+                                    // A checked box makes the criterion concordant for the row
+                                    // when the other alternative's value is at least its own; an
+                                    // unchecked box makes it concordant when the other's value is
+                                    // at most its own. Ties are concordant either way, so equal
+                                    // values of 0.2 count for both directions of the pair.
+                                    if (chkbox78.Checked == true)
+                                    {
+                                        if (Double.Parse(tttt.Text) >= Double.Parse(ttbb.Text))
+                                        { array11[xx - 9, xxx - 9, yy - 9] = (yy - 8); array12[xx - 9, xxx - 9, yy - 9] = -99; }
+                                        else
+                                        { array12[xx - 9, xxx - 9, yy - 9] = (yy - 8); array11[xx - 9, xxx - 9, yy - 9] = -99; }
+                                    }
+                                    else
+                                    {
+                                        if (Double.Parse(tttt.Text) <= (Double.Parse(ttbb.Text)))
+                                        { array11[xx - 9, xxx - 9, yy - 9] = (yy - 8); array12[xx - 9, xxx - 9, yy - 9] = -99; }
+                                        else
+                                        { array12[xx - 9, xxx - 9, yy - 9] = (yy - 8); array11[xx - 9, xxx - 9, yy - 9] = -99; }
+                                    }
+                                }
+                                else { array12[xx - 9, xxx - 9, yy - 9] = -98; array11[xx - 9, xxx - 9, yy - 9] = -98; }
+                            }
+                        }
+                        progressBar1.Value = (xx * 100) / (x + 8);
+                    }
+                    #endregion
+                    #region p&q
+                    // The concordance index of a pair is the sum of the weights of its concordant
+                    // criteria, with -97 on the diagonal, and it is copied into cccc. Cj adds only
+                    // positive sums, which keeps the diagonal marker out.
+                    double Cj = 0;
+                    double[,] array13 = new double[x, x];
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        {
+                            double sum = -97;
+                            if (xxx != xx)
+                            {
+                                sum = 0;
+                                for (int yy = 9; yy <= y + 8; yy++)
+                                {
+                                    if (array11[xx - 9, xxx - 9, yy - 9] > 0)
+                                    {
+                                        TextBox tttt2 = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+                                        sum = sum + Double.Parse(tttt2.Text);
+                                    }
+                                }
+                            }
+                            array13[xx - 9, xxx - 9] = sum;
+                            cccc[xx - 9, xxx - 9] = sum;
+                            if (sum > 0)
+                            {
+                                Cj = Cj + sum;
+                            }
+                        }
+                        progressBar1.Value = (xx * 100) / (x + 8);
+                    }
+                    // Cj becomes the mean over the x*(x-1) off-diagonal pairs; for example, 3
+                    // alternatives give 6 pairs.
+                    Cj = Cj / (x * (x - 1));
+
+
+                    // array14 holds the absolute per-criterion difference of the weighted values
+                    // for each pair, with -95 on the diagonal.
+                    double[,,] array14 = new double[x, x, y];
+
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        {
+                            for (int yy = 9; yy <= y + 8; yy++)
+                            {
+                                TextBox ttbb = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                                if (xxx != xx)
+                                {
+
+                                    TextBox tttt = this.Controls.Find("tb" + xxx + "-" + yy, true).FirstOrDefault() as TextBox;
+                                    array14[xx - 9, xxx - 9, yy - 9] = Math.Abs(Double.Parse(ttbb.Text) - Double.Parse(tttt.Text));
+                                }
+                                else
+                                { array14[xx - 9, xxx - 9, yy - 9] = -95; }
+                            }
+                        }
+                        progressBar1.Value = (xx * 100) / (x + 8);
+                    }
+                    double[,] array15 = new double[x, x];
+                    double[,] array16 = new double[x, x];
+                    double[,] array17 = new double[x, x];
+
+                    // For the discordance index of a pair, max1 is the largest difference over all
+                    // criteria and max2 is the largest positive difference among the discordant
+                    // criteria. Their ratio goes to array17, and a rounded copy goes to dddd. For
+                    // example, differences 0.1, 0.3 and 0.2, with the first and third criteria
+                    // discordant, give 0.2/0.3 ≈ 0.667.
+                    double Dj = 0;
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        {
+                            // max1 starts from the first criterion's difference. On the diagonal
+                            // the loop body is skipped, so max1 keeps the -95 marker for array15,
+                            // while array17 gets -94.
+                            double max1 = array14[xx - 9, xxx - 9, 0];
+                            double max2 = 0;
+
+                            for (int yy = 9; yy <= y + 8; yy++)
+                            {
+                                if (xxx != xx)
+                                {
+                                    if (max1 < array14[xx - 9, xxx - 9, yy - 9])
+                                    {
+                                        max1 = array14[xx - 9, xxx - 9, yy - 9];
+                                    }
+                                    if (array14[xx - 9, xxx - 9, yy - 9] > 0 & array12[xx - 9, xxx - 9, yy - 9] > 0)
+                                    {
+                                        if (max2 < array14[xx - 9, xxx - 9, yy - 9])
+                                        {
+                                            max2 = array14[xx - 9, xxx - 9, yy - 9];
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                }
+                            }
+                            array16[xx - 9, xxx - 9] = max2;
+                            array15[xx - 9, xxx - 9] = max1;
+
+                            if (xxx != xx)
+                            {
+                                array17[xx - 9, xxx - 9] = max2 / max1;
+                                dddd[xx - 9, xxx - 9] = Math.Round(array17[xx - 9, xxx - 9], 6);
+                            }
+                            else
+                            {
+                                array17[xx - 9, xxx - 9] = -94;
+                            }
+                            if (array17[xx - 9, xxx - 9] > 0)
+                            {
+                                Dj = Dj + array17[xx - 9, xxx - 9];
+                            }
+                        }
+                        progressBar1.Value = (xx * 100) / (x + 8);
+                    }
+                    // Dj is the mean of the positive discordance indices over the off-diagonal
+                    // pairs.
+                    Dj = Dj / (x * (x - 1));
+                    #endregion
+
+
+                    // array18 is 1 when a pair's concordance index is at least Cj. array19 is 1
+                    // only when its discordance index is below Dj, so an index equal to Dj gives
+                    // 0. The diagonal markers are -93 and -92, and copies go to bbbb and hhhh.
+                    double[,] array18 = new double[x, x];
+                    double[,] array19 = new double[x, x];
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        {
+                            if (xxx != xx)
+                            {
+                                if (array13[xx - 9, xxx - 9] >= Cj)
+                                {
+                                    array18[xx - 9, xxx - 9] = 1;
+                                }
+                                else
+                                {
+                                    array18[xx - 9, xxx - 9] = 0;
+                                }
+
+                                if (array17[xx - 9, xxx - 9] >= Dj)
+                                {
+                                    array19[xx - 9, xxx - 9] = 0;
+                                }
+                                else
+                                {
+                                    array19[xx - 9, xxx - 9] = 1;
+                                }
+                            }
+                            else
+                            {
+                                array18[xx - 9, xxx - 9] = -93;
+                                array19[xx - 9, xxx - 9] = -92;
+                            }
+                            bbbb[xx - 9, xxx - 9] = array18[xx - 9, xxx - 9];
+                            hhhh[xx - 9, xxx - 9] = array19[xx - 9, xxx - 9];
+                        }
+                        progressBar1.Value = (xx * 100) / (x + 8);
+                    }
+
+                    // A pair dominates only when both flags are 1, because their product is used.
+                    // array20 counts, per row, how many other alternatives that row dominates, and
+                    // the -91 diagonal is never counted; a row whose products are 1, 0 and 1
+                    // scores 2. zzzz keeps the product matrix.
+                    double[,] array21 = new double[x, x];
+                    double[] array20 = new double[x];
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        int number = 0;
+                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        {
+                            if (xxx != xx)
+                            {
+                                array21[xx - 9, xxx - 9] = array18[xx - 9, xxx - 9] * array19[xx - 9, xxx - 9];
+                                if (array21[xx - 9, xxx - 9] > 0)
+                                { number = number + 1; }
+                            }
+                            else
+                            {
+                                array21[xx - 9, xxx - 9] = -91;
+                            }
+                            zzzz[xx - 9, xxx - 9] = array21[xx - 9, xxx - 9];
+                        }
+                        progressBar1.Value = (xx * 100) / (x + 8);
+                        array20[xx - 9] = number;
+                    }
+                    // array5 keeps the scores on the form, while array8 is a working copy that the
+                    // ranking below overwrites.
+                    double[] array8 = new double[x];
+                    double[] array7 = new double[x];
+
+                    for (int xx = 9; xx <= x + 8; xx++)
+                    {
+                        array5[xx - 9] = array20[xx - 9];
+                        array8[xx - 9] = array20[xx - 9];
+                    }
+                    // Removes the ranking boxes from any earlier run, so the name lookups below
+                    // find only the newly created boxes.
+                    for (int tt = 9; tt <= x + 8; tt++)
+                    {
+                        TextBox tttt = this.Controls.Find("tbnnn" + tt, true).FirstOrDefault() as TextBox;
+                        panel2.Controls.Remove(tttt);
+                        TextBox tttt1 = this.Controls.Find("tbnr" + tt, true).FirstOrDefault() as TextBox;
+                        panel2.Controls.Remove(tttt1);
+                    }
+
+
+                    panel1.AutoScroll = false;
+
+                    // One score box (tbnr, at Y 32) and one name box (tbnnn, at Y 7) are created
+                    // per alternative, 80 px apart and starting 5 px left of the first weight box:
+                    // tt=9 gives X-5 and tt=10 gives X+75. Progress divides by x+9 here, so it
+                    // stays below 100.
+                    for (int tt = 9; tt <= x + 8; tt++)
+                    {
+                        TextBox tttt = new TextBox();
+                        tttt.Size = new Size(a, 20);
+                        TextBox tttt2 = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
+                        tttt.Location = new Point((tttt2.Location.X) + (tt * 80) - 725, 32);
+                        tttt.BackColor = Color.GreenYellow;
+                        tttt.Name = "tbnr" + tt;
+                        tttt.TextAlign = HorizontalAlignment.Right;
+                        panel2.Controls.Add(tttt);
+                        progressBar1.Value = (tt * 100) / (x + 9);
+                    }
+
+                    for (int tt = 9; tt <= x + 8; tt++)
+                    {
+                        TextBox tttt = new TextBox();
+                        tttt.Size = new Size(a, 20);
+                        TextBox tttt2 = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
+                        tttt.Location = new Point((tttt2.Location.X) + (tt * 80) - 725, 7);
+                        tttt.BackColor = Color.Cornsilk;
+                        tttt.Name = "tbnnn" + tt;
+                        panel2.Controls.Add(tttt);
+                    }
+                    panel1.AutoScroll = true;
+
+                    // Fills the slots in descending order of score by repeated selection. Each
+                    // slot scans array8 with a strict <, starting from index 0 and skipping the
+                    // index equal to the slot's own position. On the last scan step it writes the
+                    // chosen alternative's name and score, then marks that entry with a large
+                    // negative value so it is not picked again. Among equal scores the earlier
+                    // index wins.
+                    for (int tt = 9; tt <= x + 8; tt++)
+                    {
+                        double max = array8[0]; ;
+                        int nset = 9;
+                        for (int ttpl = 9; ttpl <= x + 8; ttpl++)
+                        {
+                            if (ttpl != tt)
+                            {
+                                if (max < array8[ttpl - 9])
+                                {
+                                    max = array8[ttpl - 9];
+                                    nset = ttpl;
+                                }
+                            }
+
+                            TextBox tttt3 = this.Controls.Find("tbnnn" + tt, true).FirstOrDefault() as TextBox;
+                            TextBox tttt2 = this.Controls.Find("tbnr" + tt, true).FirstOrDefault() as TextBox;
+                            TextBox tttt5 = this.Controls.Find("tbsoton" + nset, true).FirstOrDefault() as TextBox;
+                            if (ttpl == x + 8)
+                            {
+                                tttt3.Text = tttt5.Text;
+                                tttt2.Text = (array8[nset - 9]).ToString();
+                                array8[nset - 9] = -9999999999999;
+                            }
+                        }
+                    }
+
+                    #region چاپر
+                    // WinForms raises CheckedChanged and SelectedIndexChanged only when the value
+                    // actually changes, so toggling forces both handlers to run even if
+                    // radioButton3 or index 0 was already selected. This requires comboBox1 to
+                    // have at least two items.
+                    radioButton3.Checked = false;
+                    radioButton3.Checked = true;
+
+                    // run_tester tells reset_matris that panel2 now holds ranking boxes to remove.
+                    run_tester = true;
+                    progressBar1.Visible = false;
+                    comboBox1.SelectedIndex = 1;
+                    comboBox1.SelectedIndex = 0;
+                    textBox4.Text = "محاسبه با موفقیت انجام شد. حال می توانید از منو فایل آن را پرینت یا در اکسل ذخیره نمایید.";
+                    comboBox1.Enabled = true;
+                    #endregion
+                }
+                #endregion
+            }
+        }
+        private void خروجToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+           Application.Exit();
+        }
+
+        private void دربارهToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            
+        }
+        /// <summary>
+        /// Resets only on Yes; No leaves the matrix untouched.
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            DialogResult dialog = MessageBox.Show("آیا مطمئن هستید", "هشدار", MessageBoxButtons.YesNo);
+            if (dialog == DialogResult.Yes)
+            {
+                reset_matris();   
+            }
+            else if (dialog == DialogResult.No)
+            {
+            } 
+        }
+        public void reset_matris()
+        {
+            comboBox1.Enabled = false;
+
+            radioButton2.Checked = true;
+            progressBar1.Visible = true;
+            textBox1.Text = "";
+            textBox2.Text = "";
+            create_matris = false;
+            #region حذف متن هایها
+            for (int yy = 9; yy <= y + 8; yy++)
+            {
+                CheckBox chhhk = this.Controls.Find("chk" + (yy - 8), true).FirstOrDefault() as CheckBox;
+                TextBox tttt = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+                TextBox tttt2 = this.Controls.Find("tbsatr" + yy, true).FirstOrDefault() as TextBox;
+                panel1.Controls.Remove(chhhk);
+                panel1.Controls.Remove(tttt);
+                panel1.Controls.Remove(tttt2);
+                for (int xx = 9; xx <= x + 8; xx++)
+                {
+                    TextBox tttt3 = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(tttt3);
+                }
+                progressBar1.Value = (yy * 100) / (y + 8);
+            }
+            for (int xx = 9; xx <= x + 8; xx++)
+            {                
+                // Ranking boxes exist only after a successful calculation, which is what
+                // run_tester records.
+                if (run_tester == true)
+                {
+                    TextBox tttt4 = this.Controls.Find("tbnnn" + xx, true).FirstOrDefault() as TextBox;
+                    TextBox tttt5 = this.Controls.Find("tbnr" + xx, true).FirstOrDefault() as TextBox;
+                    panel2.Controls.Remove(tttt4);
+                    panel2.Controls.Remove(tttt5);
+                }
+                TextBox tttt = this.Controls.Find("tbsoton" + xx, true).FirstOrDefault() as TextBox;
+                panel1.Controls.Remove(tttt);
+                progressBar1.Value = (xx * 100) / (x + 8);
+            }
+            #endregion
+            x = 0;
+            y = 0;
+            progressBar1.Visible = false;
+            run_tester = false;
+            // Clears every chart series so no result from the discarded matrix stays visible.
+            chart1.Series.Clear();
+            textBox4.Text = "  برای شروع تعداد گزینه و تعداد معیار را وارد و ماتریس را بسازید. ";
+        }
+
+        private void chart1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lineShape3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            new_satr();
+        }
+
+        /// <summary>
+        /// Adds one alternative row. The limit check uses a non-short-circuit &amp;, so textBox1 is
+        /// parsed even when the setting tbs matches. With any other value, more than 4 alternatives
+        /// are refused.
+        /// </summary>
+        private void new_satr()
+        {
+
+            if (create_matris == false)
+            { MessageBox.Show("لطفا ابتدا ماتریس مورد نظر را بسازید ", "خطا"); }
+            else if (Properties.Settings.Default.tbs != "EL110" & int.Parse(textBox1.Text) > 4)
+            { MessageBox.Show("لطفا ابتدا برنامه را فعال نمایید. حداکثر تعداد سطر و ستون قابل استفاده 4 می باشد", "اعلان"); }
+            else
+            {
+                progressBar1.Visible = true;
+                // x is updated through textBox1, and x1 is the new row's control index. The name
+                // box sits 25 px below the previous alternative's name box, which must already
+                // exist.
+                textBox1.Text = ((x + 1)).ToString();
+                x = int.Parse(textBox1.Text);
+                int x1 = int.Parse(textBox1.Text) + 8;
+                TextBox new_text_box = new TextBox();
+                new_text_box.Size = new Size(a, 20);
+                TextBox textbox2 = this.Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
+                new_text_box.Location = new Point((textbox2.Location.X), (textbox2.Location.Y) + 25);
+                new_text_box.BackColor = Color.Aqua;
+                new_text_box.Name = "tbsoton" + (x1);
+                new_text_box.Text = "گزینه" + (x1 - 8);
+                panel1.Controls.Add(new_text_box);
+                for (int yy = 9; yy <= y + 8; yy++)
+                {
+                    // y1 here is the new alternative's index, the same as x1. Each cell takes the
+                    // X of the cell above it and the Y of the new row, and shows the alternative's
+                    // number as default text, so the third alternative's cells show 3.
+                    int y1 = int.Parse(textBox1.Text) + 8;
+                    TextBox new_text_box1 = new TextBox();
+                    new_text_box1.Size = new Size(a, 20);
+                    new_text_box1.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    TextBox textbox3 = this.Controls.Find("tbsoton" + (y1 - 1), true).FirstOrDefault() as TextBox;
+                    TextBox textbox4 = this.Controls.Find("tb" + (y1 - 1) + "-" + yy, true).FirstOrDefault() as TextBox;
+                    new_text_box1.Location = new Point((textbox4.Location.X), (textbox3.Location.Y) + 25);
+                    new_text_box1.Name = "tb" + y1 + "-" + yy;
+                    new_text_box1.Text = (y1 - 8).ToString();  
+                    new_text_box1.RightToLeft = RightToLeft.No;
+                    panel1.Controls.Add(new_text_box1);
+                    progressBar1.Value = (yy * 100) / (y + 8);
+                }
+            }
+            // These two lines run even after a refusal message.
+            textBox4.Text = "لطفا بعد از تکمیل ماتریس روی دکمه محاسبه کلیک نمایید.";
+            progressBar1.Visible = false;
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            new_soton();
+        }
+
+        /// <summary>
+        /// Adds one criterion column, with the same setting-based limit of 4 applied to textBox2.
+        /// </summary>
+        private void new_soton()
+          {
+            if (create_matris == false)
+                 { MessageBox.Show("لطفا ابتدا ماتریس مورد نظر را بسازید ", "خطا"); }
+             else if (Properties.Settings.Default.tbs != "EL110" & int.Parse(textBox2.Text) > 4)
+            { MessageBox.Show("لطفا ابتدا برنامه را فعال نمایید. حداکثر تعداد سطر و ستون قابل استفاده 4 می باشد", "اعلان"); }
+            else
+            {
+                textBox2.Text = ((y+1)).ToString();
+                y = int.Parse(textBox2.Text);
+                progressBar1.Visible = true;
+                int y1 = int.Parse(textBox2.Text) + 8;
+                TextBox new_text_box = new TextBox();
+                new_text_box.Size = new Size(a, 20);
+                TextBox textbox2 = this.Controls.Find("tbsatr" + (y1 - 1), true).FirstOrDefault() as TextBox;
+                // The criterion name box and the weight box are each placed 80 px right of the
+                // previous criterion's boxes, which must already exist.
+                new_text_box.Location = new Point((textbox2.Location.X)+80, (textbox2.Location.Y) );
+                new_text_box.BackColor = Color.Aqua;
+                new_text_box.Name = "tbsatr" + (y1);
+                new_text_box.Text = "معیار" + (y1 - 8);
+                panel1.Controls.Add(new_text_box);
+                
+                TextBox new_text_box2 = new TextBox();
+                new_text_box2.Size = new Size(a, 20);
+                TextBox textbox4 = this.Controls.Find("tbv" + (y1 - 1), true).FirstOrDefault() as TextBox;
+                new_text_box2.Location = new Point((textbox4.Location.X) + 80, (textbox4.Location.Y));
+                new_text_box2.BackColor = Color.Azure;
+                new_text_box2.RightToLeft = RightToLeft.No;
+                new_text_box2.Name = "tbv" + (y1);
+                // A new criterion starts with a weight of 0.11111, so it passes the weight check
+                // without editing.
+                new_text_box2.Text = "0.11111";
+                panel1.Controls.Add(new_text_box2);
+
+
+
+                for (int xx = 9; xx <= x + 8; xx++)
+                {
+                    // x1 here is the new criterion's index. Each cell is 80 px right of the
+                    // previous criterion's name and 45 px below it for the first alternative (xx=9
+                    // gives -5+2*25), then 25 px lower for each further alternative.
+                    int x1 = int.Parse(textBox2.Text) + 8;
+                    TextBox new_text_box1 = new TextBox();
+                    new_text_box1.Size = new Size(a, 20);
+                    new_text_box1.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    TextBox textbox3 = this.Controls.Find("tbsatr" + (x1 - 1), true).FirstOrDefault() as TextBox;
+                    new_text_box1.Location = new Point((textbox3.Location.X)+80, (textbox3.Location.Y) - 5 + (xx - 7) * 25);
+
+                    new_text_box1.Name = "tb" + xx + "-" + x1;
+                    new_text_box1.Text = (x1 - 8).ToString();
+                    new_text_box1.RightToLeft = RightToLeft.No;
+                    panel1.Controls.Add(new_text_box1);
+                    progressBar1.Value = (xx * 100) / (x + 8);
+                }
+
+                // Checkboxes use 1-based criterion numbers, so the new one is chk{y1-8}, placed 80
+                // px right of chk{y1-9}. It starts unchecked, which makes the criterion concordant
+                // when the other alternative's value is at most the row's own.
+                CheckBox chk1 = new CheckBox();
+                CheckBox textbox3c = this.Controls.Find("chk" + (y1 - 9), true).FirstOrDefault() as CheckBox;
+                chk1.Location = new Point((textbox3c.Location.X) + 80, (textbox3c.Location.Y));
+                chk1.Name = "chk" + (y1 - 8);
+                panel1.Controls.Add(chk1);
+            }
+            progressBar1.Visible = false;
+            textBox4.Text = "لطفا بعد از تکمیل ماتریس روی دکمه محاسبه کلیک نمایید.";
+        }
+        #endregion
+
+        private void button6_Click(object sender, EventArgs e)
+        { 
+            remove_satr();
+        }
+    }
+}
