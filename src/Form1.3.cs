@@ -29,10 +29,9 @@ namespace topsis3
                     // that fails later still counts toward the limit.
                     topsis3.Properties.Settings.Default.t_int_save++;
                     topsis3.Properties.Settings.Default.Save();
-                    // Creates the COM object for this class ID and casts it to the Excel
-                    // application. If creation fails, the exception goes to the catch below.
-                    Microsoft.Office.Interop.Excel.Application s = (Microsoft.Office.Interop.Excel.Application)
-                      System.Activator.CreateInstance(System.Type.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
+                    // Creates the Excel application, as the other exports do. If creation
+                    // fails, the exception goes to the catch below.
+                    Microsoft.Office.Interop.Excel.Application s = new Microsoft.Office.Interop.Excel.Application();
                     Microsoft.Office.Interop.Excel.Workbook
                       Workbook = s.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
                     Microsoft.Office.Interop.Excel.Worksheet

@@ -272,6 +272,7 @@ namespace topsis3
                 chk.Top = 56;
                 chk.Left = 26 + i * 80;
                 chk.Name = "chk" + (i + 1);
+                chk.CheckAlign = ContentAlignment.MiddleRight;
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.panel1.Controls.Add(chk);

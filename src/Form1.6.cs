@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Word;
 using System.Linq;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using System.Management;
 namespace topsis3
 {

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Management;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
-using NObjectCloner;
 using Microsoft.VisualBasic;
 using topsis3.Properties;
 using System.Drawing;

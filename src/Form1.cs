@@ -19,6 +19,21 @@ namespace topsis3
 {
     public partial class Form1 : Form
     {
+        // x alternatives and y criteria; a is the width of every grid box, kept within 50..80.
+        int x = 0, y = 0, a = 70;
+        bool create_matris = false, run_tester = false, open_file = false;
+        // Results of the last calculation, sized for a matrix of up to 100 alternatives and 100
+        // criteria: array5 the dominance counts, array9, array99 and array98 the decision,
+        // normalised and weighted values, and the pair matrices of concordance (cccc), discordance
+        // (dddd), boolean concordance (bbbb) and discordance (hhhh) and final dominance (zzzz).
+        double[] array5 = new double[100], array9 = new double[10000], array98 = new double[10000], array99 = new double[10000];
+        double[,] cccc = new double[100, 100], dddd = new double[100, 100], bbbb = new double[100, 100], hhhh = new double[100, 100], zzzz = new double[100, 100];
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
         #region methods
         /// <summary>
         /// Runs the whole calculation only after a matrix exists. Validation comes first, and each
@@ -460,24 +475,20 @@ namespace topsis3
                     panel1.AutoScroll = true;
 
                     // Fills the slots in descending order of score by repeated selection. Each
-                    // slot scans array8 with a strict <, starting from index 0 and skipping the
-                    // index equal to the slot's own position. On the last scan step it writes the
-                    // chosen alternative's name and score, then marks that entry with a large
-                    // negative value so it is not picked again. Among equal scores the earlier
-                    // index wins.
+                    // slot scans every entry of array8 with a strict <, starting from index 0. On
+                    // the last scan step it writes the chosen alternative's name and score, then
+                    // marks that entry with a large negative value so it is not picked again.
+                    // Among equal scores the earlier index wins.
                     for (int tt = 9; tt <= x + 8; tt++)
                     {
                         double max = array8[0]; ;
                         int nset = 9;
                         for (int ttpl = 9; ttpl <= x + 8; ttpl++)
                         {
-                            if (ttpl != tt)
+                            if (max < array8[ttpl - 9])
                             {
-                                if (max < array8[ttpl - 9])
-                                {
-                                    max = array8[ttpl - 9];
-                                    nset = ttpl;
-                                }
+                                max = array8[ttpl - 9];
+                                nset = ttpl;
                             }
 
                             TextBox tttt3 = this.Controls.Find("tbnnn" + tt, true).FirstOrDefault() as TextBox;
@@ -651,6 +662,69 @@ namespace topsis3
             progressBar1.Visible = false;
         }
 
+        private void button1_Click(object sender, EventArgs e)
+        {
+            c_m();
+        }
+
+        /// <summary>
+        /// Builds a new matrix of textBox1 alternatives and textBox2 criteria. Only the first
+        /// weight, criterion name, alternative name and the first criterion's cells (index 9) are
+        /// made here; BG_DoWork grows the rest from them, in the background, or at once when a
+        /// file is being opened.
+        /// </summary>
+        public void c_m()
+        {
+            int xx, yy;
+            if (create_matris == true)
+            { MessageBox.Show("ماتریس قبلا ساخته شده است. برای ساخت ماتریس جدید ابتدا ماتریس فعلی را پاک نمایید", "خطا"); }
+            else if (!int.TryParse(textBox1.Text, out xx) || !int.TryParse(textBox2.Text, out yy) || xx < 2 || yy < 2)
+            { MessageBox.Show("تعداد گزینه و تعداد معیار را به صورت عدد صحیح و حداقل 2 وارد نمایید", "خطا"); }
+            else if (Properties.Settings.Default.tbs != "EL110" & (xx > 4 | yy > 4))
+            { MessageBox.Show("لطفا ابتدا برنامه را فعال نمایید. حداکثر تعداد سطر و ستون قابل استفاده 4 می باشد", "اعلان"); }
+            else
+            {
+                x = xx;
+                y = yy;
+                Func<string, int, int, TextBox> seed = (name, left, top) =>
+                {
+                    TextBox tb = new TextBox();
+                    tb.Size = new Size(a, 20);
+                    tb.Location = new Point(left, top);
+                    tb.Name = name;
+                    tb.KeyDown += new KeyEventHandler(xKeyEvent);
+                    panel1.Controls.Add(tb);
+                    return tb;
+                };
+                TextBox tbv = seed("tbv9", 100, 5);
+                tbv.BackColor = Color.Azure;
+                tbv.RightToLeft = RightToLeft.No;
+                TextBox tbsatr = seed("tbsatr9", 100, 30);
+                tbsatr.BackColor = Color.Aqua;
+                tbsatr.Text = "معیار1";
+                TextBox tbsoton = seed("tbsoton9", 20, 75);
+                tbsoton.BackColor = Color.Aqua;
+                tbsoton.Text = "گزینه1";
+                for (int x1 = 9; x1 <= x + 8; x1++)
+                {
+                    TextBox tb = seed("tb" + x1 + "-9", 100, 75 + (x1 - 9) * 25);
+                    tb.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    tb.RightToLeft = RightToLeft.No;
+                }
+                create_matris = true;
+                // Opening a file fills the boxes right after this call, so they are built at once.
+                if (open_file)
+                {
+                    BG_DoWork(BG, new System.ComponentModel.DoWorkEventArgs(null));
+                    open_file = false;
+                }
+                else
+                {
+                    BG.RunWorkerAsync();
+                }
+            }
+        }
+
         private void button4_Click(object sender, EventArgs e)
         {
             new_soton();
@@ -722,6 +796,7 @@ namespace topsis3
                 CheckBox textbox3c = this.Controls.Find("chk" + (y1 - 9), true).FirstOrDefault() as CheckBox;
                 chk1.Location = new Point((textbox3c.Location.X) + 80, (textbox3c.Location.Y));
                 chk1.Name = "chk" + (y1 - 8);
+                chk1.CheckAlign = ContentAlignment.MiddleRight;
                 panel1.Controls.Add(chk1);
             }
             progressBar1.Visible = false;

@@ -9,7 +9,6 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Management ;
 
