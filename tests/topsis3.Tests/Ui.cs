@@ -119,17 +119,10 @@ namespace topsis3.Tests
             return field != null ? (T)field.GetValue(form) : (T)(object)form.Controls.Find(name, true).FirstOrDefault();
         }
 
+        /// <summary>Clicks a button, radio button or menu item.</summary>
         public static void Click(Form form, string name)
         {
-            object item = Get<object>(form, name);
-            if (item is Button)
-            {
-                ((Button)item).PerformClick();
-            }
-            else
-            {
-                ((ToolStripItem)item).PerformClick();
-            }
+            ((dynamic)Get<object>(form, name)).PerformClick();
         }
 
         public static string Text(Form form, string name)
