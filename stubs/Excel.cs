@@ -229,21 +229,22 @@ namespace Microsoft.Office.Interop.Excel
 
         public Interior Interior
         {
-            get { return new Interior(sheet, row, column); }
+            get { return new Interior(this); }
+        }
+
+        internal void SetColour(Color colour)
+        {
+            sheet.SetColour(row, column, colour);
         }
     }
 
     public class Interior
     {
-        private readonly Worksheet sheet;
-        private readonly int row;
-        private readonly int column;
+        private readonly Range cell;
 
-        internal Interior(Worksheet sheet, int row, int column)
+        internal Interior(Range cell)
         {
-            this.sheet = sheet;
-            this.row = row;
-            this.column = column;
+            this.cell = cell;
         }
 
         /// <summary>
@@ -251,7 +252,7 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object Color
         {
-            set { sheet.SetColour(row, column, ColorTranslator.FromOle(Convert.ToInt32(value))); }
+            set { cell.SetColour(ColorTranslator.FromOle(Convert.ToInt32(value))); }
         }
     }
 }
