@@ -17,7 +17,7 @@ namespace topsis3.Tests
 
         static Form1 Calculated()
         {
-            Ui.Setting("t_int_save", 0);
+            Ui.Settings()["t_int_save"] = 0;
             return CalculationTests.Calculated();
         }
 
@@ -64,6 +64,7 @@ namespace topsis3.Tests
                 Form1 form = Calculated();
                 Ui.Click(form, menu);
                 AssertCells(Ui.Sheet(), cells);
+                Assert.Equal(1, Ui.Settings()["t_int_save"]);
             });
         }
 
@@ -104,14 +105,15 @@ namespace topsis3.Tests
             Ui.Run(() =>
             {
                 Form1 form = Calculated();
-                Ui.Setting("t_int_save", 5);
+                Ui.Settings()["t_int_save"] = 5;
                 foreach (string menu in new[] { "ذخیرهToolStripMenuItem", "ماتریسهماهنگیToolStripMenuItem", "ماتریسناهماهنگیToolStripMenuItem", "ذخیرهدروردToolStripMenuItem" })
                 {
                     Ui.Click(form, menu);
                     Assert.Equal(Activate, Ui.Shown.Last());
                 }
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "Excel");
-                Ui.Setting("t_int_save", 0);
+                Assert.Equal(5, Ui.Settings()["t_int_save"]);
+                Ui.Settings()["t_int_save"] = 0;
             });
         }
 
@@ -120,7 +122,7 @@ namespace topsis3.Tests
         {
             Ui.Run(() =>
             {
-                Ui.Setting("t_int_save", 0);
+                Ui.Settings()["t_int_save"] = 0;
                 Form1 form = Ui.Start();
                 Ui.Click(form, "ماتریسچیرگینهاییToolStripMenuItem");
                 Assert.Equal(" ماتریس ساخته نشده است", Ui.Shown.Last());

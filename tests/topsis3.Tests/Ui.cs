@@ -184,11 +184,11 @@ namespace topsis3.Tests
             return Enumerable.Range(9, x).Select(i => Text(form, "tbnnn" + i) + "=" + Text(form, "tbnr" + i)).ToArray();
         }
 
-        /// <summary>Sets a user setting as it would stand on a fresh install.</summary>
-        public static void Setting(string name, object value)
+        /// <summary>The program's user settings, such as the trial's export counter.</summary>
+        public static ApplicationSettingsBase Settings()
         {
             System.Type settings = typeof(Form1).Assembly.GetType("topsis3.Properties.Settings");
-            ((ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null))[name] = value;
+            return (ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null);
         }
 
         /// <summary>The grid of the Excel stand-in's newest window, as its user sees it.</summary>
