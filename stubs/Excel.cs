@@ -29,14 +29,10 @@ namespace Microsoft.Office.Interop.Excel
             get { return Workbooks.Active?.Sheet; }
         }
 
-        private bool visible;
-
         public bool Visible
         {
-            get { return visible; }
             set
             {
-                visible = value;
                 if (value && Workbooks.Active != null)
                 {
                     Workbooks.Active.Sheet.Show();
@@ -224,7 +220,6 @@ namespace Microsoft.Office.Interop.Excel
         public object Value2
         {
             get { return sheet.GetValue(row, column); }
-            set { sheet.SetValue(row, column, value); }
         }
 
         public Interior Interior
