@@ -38,12 +38,16 @@ namespace topsis3
                     Int32 z1 = (int.Parse(textBox1.Text))+9;
                     var tb1 = Controls.Find("tb" + z1 + "-" + i, true).FirstOrDefault() as TextBox;
                     panel1.Controls.Remove(tb1);
+                    tb1?.Dispose();
                     var tb2 = Controls.Find("tbsoton" + z1, true).FirstOrDefault() as TextBox;
                     panel1.Controls.Remove(tb2);
+                    tb2?.Dispose();
                     var tb3 = Controls.Find("tbnr" + z1, true).FirstOrDefault() as TextBox;
                     panel2.Controls.Remove(tb3);
+                    tb3?.Dispose();
                     var tb4 = Controls.Find("tbnnn" + z1, true).FirstOrDefault() as TextBox;
                     panel2.Controls.Remove(tb4);
+                    tb4?.Dispose();
                     // This reaches exactly 100 on the last column. For example, with y = 3, i runs
                     // 9..11, giving 81, 90 and 100.
                     progressBar1.Value = ((i * 100) / (y + 8));
@@ -76,14 +80,18 @@ namespace topsis3
                     Int32 z1 = (int.Parse(textBox2.Text)) + 9;
                     var tb1 = Controls.Find("tb" + i + "-" + z1, true).FirstOrDefault() as TextBox;
                     panel1.Controls.Remove(tb1);
+                    tb1?.Dispose();
                     var tb2 = Controls.Find("tbsatr" + z1, true).FirstOrDefault() as TextBox;
                     panel1.Controls.Remove(tb2);
+                    tb2?.Dispose();
                     var tb3 = Controls.Find("tbv" + z1, true).FirstOrDefault() as TextBox;
                     panel1.Controls.Remove(tb3);
+                    tb3?.Dispose();
                     // Checkboxes are numbered with an offset of 1, not 9. With new y = 3, z1 = 12
                     // and this removes chk4.
                     var tb4 = Controls.Find("chk" +(z1-8), true).FirstOrDefault() as CheckBox;
                     panel1.Controls.Remove(tb4);
+                    tb4?.Dispose();
                     progressBar1.Value = ((i * 100) / (x + 8));
                 }
             }

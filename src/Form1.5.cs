@@ -289,21 +289,24 @@ namespace topsis3
             // Tab order: criterion names take indexes from 2000 and weights from 3000. The inner
             // loop reassigns tbsoton indexes on every criterion pass, so only the last pass, which
             // ends at 1000 + x*y - 1, determines them.
-            for (int x1 = 9; x1 <= y + 8; x1++)
+            this.Invoke(new MethodInvoker(() =>
             {
-                TextBox g = Controls.Find("tbsatr" + x1, true).FirstOrDefault() as TextBox;
-                g.TabIndex = tabindex;
-                tabindex++;
-                TextBox g3 = Controls.Find("tbv" + x1, true).FirstOrDefault() as TextBox;
-                g3.TabIndex = tabindex2;
-                tabindex2++;
-                for (int x2 = 9; x2 <= x + 8; x2++)
+                for (int x1 = 9; x1 <= y + 8; x1++)
                 {
-                    TextBox g2 = Controls.Find("tbsoton" + x2, true).FirstOrDefault() as TextBox;
-                    g2.TabIndex = counter;
-                    counter++;
+                    TextBox g = Controls.Find("tbsatr" + x1, true).FirstOrDefault() as TextBox;
+                    g.TabIndex = tabindex;
+                    tabindex++;
+                    TextBox g3 = Controls.Find("tbv" + x1, true).FirstOrDefault() as TextBox;
+                    g3.TabIndex = tabindex2;
+                    tabindex2++;
+                    for (int x2 = 9; x2 <= x + 8; x2++)
+                    {
+                        TextBox g2 = Controls.Find("tbsoton" + x2, true).FirstOrDefault() as TextBox;
+                        g2.TabIndex = counter;
+                        counter++;
+                    }
                 }
-            }
+            }));
             this.Invoke(new MethodInvoker(() =>
             {
                 this.progressBar1.Visible = false;

@@ -42,6 +42,9 @@ namespace topsis3
                     // Missing.Value fills the optional COM parameters so Word uses its own
                     // defaults for them.
                     object missing = System.Reflection.Missing.Value;
+                    // Word is quit in the finally below when the user cancels or a step throws.
+                    try
+                    {
                     Document aDoc;
                     aDoc = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
                 
@@ -708,15 +711,17 @@ namespace topsis3
                 saveFileDialog.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                 saveFileDialog.Filter = "Your extension here (*.DOCX)|*.docx| *.DOC)|*.doc |All Files (*.*)|*.*";
                 saveFileDialog.FilterIndex = 1;
-                // Only on OK is the document written, closed and Word quit. The COM references are
-                // then cleared.
+                // Only on OK is the document written and closed and Word quit here; otherwise the
+                // finally below quits Word. The COM references are then cleared.
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     object fileName = saveFileDialog.FileName;
-                    // SaveAs gets only the file name. Word picks the file format and all other
-                    // options from its defaults and the name given.
+                    // SaveAs gets the file name and the format its extension names: Word 97-2003 for
+                    // .doc, Word's default otherwise. Word picks all other options from its defaults.
+                    object fileFormat = string.Equals(System.IO.Path.GetExtension(saveFileDialog.FileName), ".doc", StringComparison.OrdinalIgnoreCase)
+                        ? WdSaveFormat.wdFormatDocument : WdSaveFormat.wdFormatDocumentDefault;
                     aDoc.SaveAs(ref fileName,
-                             ref missing, ref missing, ref missing, ref missing,
+                             ref fileFormat, ref missing, ref missing, ref missing,
                               ref missing, ref missing, ref missing, ref missing,
                               ref missing, ref missing, ref missing, ref missing,
                               ref missing, ref missing, ref missing);
@@ -731,6 +736,15 @@ namespace topsis3
 
                     MessageBox.Show("فایل ورد در محل مورد نظر با موفقیت ذخیره گردید");
                 }
+                    }
+                    finally
+                    {
+                        if (wordApp != null)
+                        {
+                            object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+                            wordApp.Quit(ref doNotSave, ref missing, ref missing);
+                        }
+                    }
             }
             #endregion
         }

@@ -438,8 +438,10 @@ namespace topsis3
                     {
                         TextBox tttt = this.Controls.Find("tbnnn" + tt, true).FirstOrDefault() as TextBox;
                         panel2.Controls.Remove(tttt);
+                        tttt?.Dispose();
                         TextBox tttt1 = this.Controls.Find("tbnr" + tt, true).FirstOrDefault() as TextBox;
                         panel2.Controls.Remove(tttt1);
+                        tttt1?.Dispose();
                     }
 
 
@@ -562,12 +564,16 @@ namespace topsis3
                 TextBox tttt = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
                 TextBox tttt2 = this.Controls.Find("tbsatr" + yy, true).FirstOrDefault() as TextBox;
                 panel1.Controls.Remove(chhhk);
+                chhhk?.Dispose();
                 panel1.Controls.Remove(tttt);
+                tttt?.Dispose();
                 panel1.Controls.Remove(tttt2);
+                tttt2?.Dispose();
                 for (int xx = 9; xx <= x + 8; xx++)
                 {
                     TextBox tttt3 = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
                     panel1.Controls.Remove(tttt3);
+                    tttt3?.Dispose();
                 }
                 progressBar1.Value = (yy * 100) / (y + 8);
             }
@@ -580,10 +586,13 @@ namespace topsis3
                     TextBox tttt4 = this.Controls.Find("tbnnn" + xx, true).FirstOrDefault() as TextBox;
                     TextBox tttt5 = this.Controls.Find("tbnr" + xx, true).FirstOrDefault() as TextBox;
                     panel2.Controls.Remove(tttt4);
+                    tttt4?.Dispose();
                     panel2.Controls.Remove(tttt5);
+                    tttt5?.Dispose();
                 }
                 TextBox tttt = this.Controls.Find("tbsoton" + xx, true).FirstOrDefault() as TextBox;
                 panel1.Controls.Remove(tttt);
+                tttt?.Dispose();
                 progressBar1.Value = (xx * 100) / (x + 8);
             }
             #endregion

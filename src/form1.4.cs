@@ -29,12 +29,17 @@ namespace topsis3
 				dialog.RestoreDirectory = true;
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
+					// Excel is quit in the finally below, whether the load succeeds or fails.
+					Microsoft.Office.Interop.Excel.Application excelApp = null;
 					try
 					{
 						this.reset_matris();
-						if (dialog.OpenFile() != null)
+						System.IO.Stream stream = dialog.OpenFile();
+						if (stream != null)
 						{
-							Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+							// The check only needs the file to open; Excel reads it itself.
+							stream.Dispose();
+							excelApp = new Microsoft.Office.Interop.Excel.Application();
 							Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Open(dialog.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 							Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
 							Microsoft.Office.Interop.Excel.Range cell = worksheet.Cells[1, 1] as Microsoft.Office.Interop.Excel.Range;
@@ -64,7 +69,7 @@ namespace topsis3
 							for (int i = 9; i <= (this.y + 8); i++)
 							{
 								this.progressBar1.Visible = true;
-								this.progressBar1.Value = ((i - 8) * 100) / (this.y + 8);
+								this.progressBar1.Value = ((i - 8) * 100) / this.y;
 								Control[] controlArray = this.Controls.Find("chk" + (i - 8), true);
 								CheckBox checkBox = controlArray.FirstOrDefault<Control>() as CheckBox;
 								// Only an exact match with the marker text checks the box; a null
@@ -141,6 +146,14 @@ namespace topsis3
 						MessageBox.Show("پیغام خطا: " + exception.Message);
 						MessageBox.Show("توجه داشته باشید فایل اکسل انتخابی باید بسته باشد");
 						MessageBox.Show("قالب اکسل برای شناسایی توسط نرم افزار باید رعایت شود. می توانید با ذخیره یک نمونه توسط نرم افزار در اکسل قالب را مشاهده کنید");
+					}
+					finally
+					{
+						// Quitting also closes a workbook that a failure left open.
+						if (excelApp != null)
+						{
+							excelApp.Quit();
+						}
 					}
 				}
 			}

@@ -39,6 +39,14 @@ namespace Microsoft.Office.Interop.Excel
                 }
             }
         }
+
+        /// <summary>
+        /// Ends Excel with its workbooks. Here no Excel process runs and an opened workbook keeps
+        /// no file open, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class Workbooks

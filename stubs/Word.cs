@@ -2,8 +2,9 @@
  * Stand-in for Microsoft.Office.Interop.Word: Word is a host program that cannot be had here.
  * A document is a list of paragraphs and tables in document order; a table takes the place of the
  * paragraph whose range it is added on. SaveAs writes them to a real .docx with
- * DocumentFormat.OpenXml, heading styles and table borders included; the other formatting values
- * are kept without being drawn.
+ * DocumentFormat.OpenXml, heading styles and table borders included, whatever FileFormat asks:
+ * the Word 97-2003 format of .doc is beyond it. The other formatting values are kept without being
+ * drawn.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +21,10 @@ namespace Microsoft.Office.Interop.Word
     public enum WdParagraphAlignment { wdAlignParagraphCenter = 1 }
 
     public enum WdCollapseDirection { wdCollapseEnd = 0 }
+
+    public enum WdSaveFormat { wdFormatDocument = 0, wdFormatDocumentDefault = 16 }
+
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
 
     public class Application
     {
