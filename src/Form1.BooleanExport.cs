@@ -4,7 +4,7 @@
  * a settings counter, and then writes a table. The first row and column of the table hold
  * alternative names read from text boxes, the diagonal holds a dash, and the off-diagonal cells
  * hold the matching matrix entry. The two handlers are identical except for the title cell and the
- * source array, bbbb or hhhh.
+ * source array, concordance_flags or discordance_flags.
  */
 using System;
 using System.Linq;
@@ -29,7 +29,7 @@ namespace topsis3
             // that order and only the first unmet one is reported.
             if (!create_matris)
                 MessageBox.Show(" ماتریس ساخته نشده است", "خطا");
-             else if (!run_tester)
+             else if (!calculation_done)
                 MessageBox.Show(" محاسبه انجام نشده است", "خطا");
 
             else
@@ -70,14 +70,14 @@ namespace topsis3
                         oSheet.Cells[i - 7, 1].Interior.Color =
                        System.Drawing.ColorTranslator.ToOle(Color.Aqua);
                         // j selects the sheet row and i the column, so the matrix is read as [row,
-                        // column]. For example, i = 10 and j = 9 writes bbbb[0,1] to cell (2,3).
+                        // column]. For example, i = 10 and j = 9 writes concordance_flags[0,1] to cell (2,3).
                         for (int j = 9;  j <= x + 8;j++)
                         {
                            
                             if (j == i)
                                 oSheet.Cells[j - 7, i - 7] = "-";
                             else
-                                oSheet.Cells[j - 7, i - 7] = bbbb[j - 9, i - 9].ToString();
+                                oSheet.Cells[j - 7, i - 7] = concordance_flags[j - 9, i - 9].ToString();
                             // Every table cell, diagonal included, gets the same fill.
                             oSheet.Cells[j - 7, i - 7].Interior.Color =
                          System.Drawing.ColorTranslator.ToOle(Color.Beige);
@@ -100,7 +100,7 @@ namespace topsis3
         {
             if (!create_matris)
                 MessageBox.Show(" ماتریس ساخته نشده است", "خطا");
-            else if (!run_tester)
+            else if (!calculation_done)
                 MessageBox.Show(" محاسبه انجام نشده است", "خطا");
 
             else
@@ -116,7 +116,7 @@ namespace topsis3
                     oXL = new Excel.Application();
 
                     // Mirrors the first handler's workbook setup. Only the title text and the
-                    // array hhhh differ.
+                    // array discordance_flags differ.
                     oWB = (Excel._Workbook)(oXL.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet));
                     oSheet = (Excel._Worksheet)oXL.ActiveSheet;
                     oXL.Visible = true;
@@ -136,12 +136,12 @@ namespace topsis3
                         for (int j = 9; j <= x + 8; j++)
                         {
                             
-                            // As above, the diagonal gets a dash and is never read from hhhh, so
+                            // As above, the diagonal gets a dash and is never read from discordance_flags, so
                             // the values stored there are ignored.
                             if (j == i)
                                 oSheet.Cells[j - 7, i - 7] = "-";
                             else
-                                oSheet.Cells[j - 7, i - 7] = hhhh[j - 9, i - 9].ToString();
+                                oSheet.Cells[j - 7, i - 7] = discordance_flags[j - 9, i - 9].ToString();
                             oSheet.Cells[j - 7, i - 7].Interior.Color =
                          System.Drawing.ColorTranslator.ToOle(Color.Beige);
 

@@ -7,7 +7,7 @@ namespace topsis3
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Exports the cccc matrix to a new Excel sheet, with option names as the row and column
+        /// Exports concordance_matrix to a new Excel sheet, with option names as the row and column
         /// headers.
         /// </summary>
         private void ماتریسهماهنگیToolStripMenuItem_Click(object sender, EventArgs e)
@@ -59,9 +59,9 @@ namespace topsis3
                         }
                         else
                         {
-                            // Sheet row j and column i take cccc[j-9, i-9], so the matrix's first
+                            // Sheet row j and column i take concordance_matrix[j-9, i-9], so the matrix's first
                             // index maps to the sheet row.
-                            worksheet.Cells[j - 7, i - 7] = cccc[j - 9, i - 9].ToString();
+                            worksheet.Cells[j - 7, i - 7] = concordance_matrix[j - 9, i - 9].ToString();
                         }
                         worksheet.Cells[j - 7, i - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Beige);
                     }
@@ -70,7 +70,7 @@ namespace topsis3
         }
 
         /// <summary>
-        /// Same layout and export limit as the concordance export, but filled from dddd.
+        /// Same layout and export limit as the concordance export, but filled from discordance_matrix.
         /// </summary>
         private void ماتریسناهماهنگیToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -108,7 +108,7 @@ namespace topsis3
                         }
                         else
                         {
-                            worksheet.Cells[j - 7, i - 7] = dddd[j - 9, i - 9].ToString();
+                            worksheet.Cells[j - 7, i - 7] = discordance_matrix[j - 9, i - 9].ToString();
                         }
                         worksheet.Cells[j - 7, i - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Beige);
 

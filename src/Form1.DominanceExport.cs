@@ -1,8 +1,8 @@
 /*
  * Exports the final dominance matrix to a new, visible Excel worksheet once a matrix has been
- * built and the calculation has run. The two flags create_matris and run_tester gate the export.
+ * built and the calculation has run. The two flags create_matris and calculation_done gate the export.
  * Alternative names are read from the text boxes named tbsoton9 upward and used as both row and
- * column headers. The cells in between are filled from zzzz, with a dash on the diagonal. Any
+ * column headers. The cells in between are filled from dominance_matrix, with a dash on the diagonal. Any
  * failure along the way is reported in message boxes.
  */
 using System;
@@ -25,7 +25,7 @@ namespace topsis3
                 MessageBox.Show(" ماتریس ساخته نشده است", "خطا");
                 return;
             }
-            if (run_tester == false)
+            if (calculation_done == false)
             {
                 MessageBox.Show(" محاسبه انجام نشده است", "خطا");
                 return;
@@ -46,8 +46,8 @@ namespace topsis3
                 xlWorkSheet2.Cells[1, 1] = "چیرگی نهایی";
                 xlWorkSheet2.Cells[1, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Yellow);
 
-                // Box numbers 9 to x+8 map to sheet positions 2 to x+1 (kj-7) and to zzzz indices
-                // 0 to x-1 (kj-9). For example, with x=3, kj=9 gives sheet position 2 and zzzz
+                // Box numbers 9 to x+8 map to sheet positions 2 to x+1 (kj-7) and to dominance_matrix indices
+                // 0 to x-1 (kj-9). For example, with x=3, kj=9 gives sheet position 2 and dominance_matrix
                 // index 0.
                 for (int kj = 9; kj <= x + 8; kj++)
                 {
@@ -70,9 +70,9 @@ namespace topsis3
                         }
                         else
                         {
-                            // ki picks the sheet row and the first zzzz index, and kj picks the
+                            // ki picks the sheet row and the first dominance_matrix index, and kj picks the
                             // column and the second index.
-                            xlWorkSheet2.Cells[ki-7,kj-7] = zzzz[ki-9,kj-9].ToString();
+                            xlWorkSheet2.Cells[ki-7,kj-7] = dominance_matrix[ki-9,kj-9].ToString();
                         }
                         xlWorkSheet2.Cells[ki - 7, kj - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Beige);
                     }

@@ -89,43 +89,43 @@ namespace topsis3
 
         /// <summary>
         /// Widens every matrix box by one pixel, up to 80; button9 narrows them down to 50. The
-        /// tbnnn and tbnr boxes are resized only when run_tester is set, since they exist only
+        /// tbnnn and tbnr boxes are resized only when calculation_done is set, since they exist only
         /// after a calculation. The progress value stays below 100 because the divisor is count +
         /// 8.
         /// </summary>
         private void button8_Click_1(object sender, EventArgs e)
         {
             progressBar1.Visible = true;
-            if (a < 80)
+            if (cell_width < 80)
             {
-                a++;
+                cell_width++;
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
                     // chk is looked up but not used.
                     CheckBox chk = Controls.Find("chk" + (h1 - 8), true).FirstOrDefault() as CheckBox;
                     TextBox m2 = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
                     TextBox p7 = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
-                    p7.Size = m2.Size = new Size(a, 20);
+                    p7.Size = m2.Size = new Size(cell_width, 20);
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
                         TextBox g2 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
-                        g2.Size = new Size(a, 20);
+                        g2.Size = new Size(cell_width, 20);
                     }
                     progressBar1.Value = (h1 - 8) * 100 / (y + 8);
                 }
                 for (int x1 = 9; x1 <= x + 8; x1++)
                 {
-                    if (run_tester)
+                    if (calculation_done)
                     {
                         TextBox m7 = Controls.Find("tbnnn" + x1, true).FirstOrDefault() as TextBox;
                         TextBox nm7 = Controls.Find("tbnr" + x1, true).FirstOrDefault() as TextBox;
-                        nm7.Size = m7.Size = new Size(a, 20);
+                        nm7.Size = m7.Size = new Size(cell_width, 20);
                     }
                     TextBox g = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
-                    g.Size = new Size(a, 20);
+                    g.Size = new Size(cell_width, 20);
                     progressBar1.Value = (x1 - 8) * 100 / (x + 8);
                 }
-                textBox3.Text = a.ToString();
+                textBox3.Text = cell_width.ToString();
             }
             progressBar1.Visible = false;
         }
@@ -133,35 +133,35 @@ namespace topsis3
         private void button9_Click(object sender, EventArgs e)
         {
             progressBar1.Visible = true;
-            if (a > 50)
+            if (cell_width > 50)
             {
-                a--;
+                cell_width--;
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
                     CheckBox chk = Controls.Find("chk" + (h1 - 8), true).FirstOrDefault() as CheckBox;
                     TextBox m2 = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
                     TextBox p7 = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
-                    p7.Size = m2.Size = new Size(a, 20);
+                    p7.Size = m2.Size = new Size(cell_width, 20);
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
                         TextBox g2 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
-                        g2.Size = new Size(a, 20);
+                        g2.Size = new Size(cell_width, 20);
                     }
                     progressBar1.Value = (h1 - 8) * 100 / (y + 8);
                 }
                 for (int x1 = 9; x1 <= x + 8; x1++)
                 {
-                    if (run_tester)
+                    if (calculation_done)
                     {
                         TextBox m7 = Controls.Find("tbnnn" + x1, true).FirstOrDefault() as TextBox;
                         TextBox nm7 = Controls.Find("tbnr" + x1, true).FirstOrDefault() as TextBox;
-                        nm7.Size = m7.Size = new Size(a, 20);
+                        nm7.Size = m7.Size = new Size(cell_width, 20);
                     }
                     TextBox g = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
-                    g.Size = new Size(a, 20);
+                    g.Size = new Size(cell_width, 20);
                     progressBar1.Value = (x1 - 8) * 100 / (x + 8);
                 }
-                textBox3.Text = a.ToString();
+                textBox3.Text = cell_width.ToString();
             }
             progressBar1.Visible = false;
         }
@@ -192,11 +192,11 @@ namespace topsis3
             {
                 TextBox tb_name = new TextBox();
                 TextBox m8 = Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
-                tb_name.Size = new Size(this.a, 20);
+                tb_name.Size = new Size(this.cell_width, 20);
                 tb_name.Location = new Point(m8.Location.X, (m8.Location.Y) + 25);
                 tb_name.BackColor = System.Drawing.Color.Aqua;
                 tb_name.Name = "tbsoton" + x1;
-                tb_name.KeyDown += new KeyEventHandler(xKeyEvent);
+                tb_name.KeyDown += new KeyEventHandler(box_KeyDown);
                 tb_name.Text = "گزینه" + (x1 - 8);
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -209,13 +209,13 @@ namespace topsis3
             {
                 TextBox tb_name = new TextBox();
                 TextBox k1 = Controls.Find("tbsatr" + (h1 - 1), true).FirstOrDefault() as TextBox;
-                tb_name.Size = new Size(this.a, 20);
+                tb_name.Size = new Size(this.cell_width, 20);
                 // Criterion names and their weights run horizontally, 80 pixels apart. Cell
                 // tb{col}-{row} sits in the same column as tbsatr{row}.
                 tb_name.Location = new Point(k1.Location.X + 80, k1.Location.Y);
                 tb_name.BackColor = System.Drawing.Color.Aqua;
                 tb_name.Name = "tbsatr" + h1;
-                tb_name.KeyDown+=new KeyEventHandler(xKeyEvent);
+                tb_name.KeyDown+=new KeyEventHandler(box_KeyDown);
                 tb_name.Text = "معیار" + (h1 - 8);
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -227,12 +227,12 @@ namespace topsis3
             {
                 TextBox tb_name = new TextBox();
                 TextBox k = Controls.Find("tbv" + (h1 - 1), true).FirstOrDefault() as TextBox;
-                tb_name.Size = new Size(this.a, 20);
+                tb_name.Size = new Size(this.cell_width, 20);
                 tb_name.Location = new Point(k.Location.X + 80, k.Location.Y);
                 tb_name.BackColor = System.Drawing.Color.Azure;
                 tb_name.RightToLeft = RightToLeft.No;
                 tb_name.Name = "tbv" + h1;
-                tb_name.KeyDown += new KeyEventHandler(xKeyEvent);
+                tb_name.KeyDown += new KeyEventHandler(box_KeyDown);
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.panel1.Controls.Add(tb_name);
@@ -251,12 +251,12 @@ namespace topsis3
                     }
                     TextBox tb = new TextBox();
                     TextBox k = Controls.Find("tb" + x1 + "-" + (h1 - 1), true).FirstOrDefault() as TextBox;
-                    tb.Size = new Size(this.a, 20);
+                    tb.Size = new Size(this.cell_width, 20);
                     tb.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Regular,
                                 GraphicsUnit.Point, ((byte)(0)));
                     tb.Location = new Point(k.Location.X + 80, k.Location.Y);
                     tb.Name = "tb" + x1 + "-" + h1;
-                    tb.KeyDown+=new KeyEventHandler(xKeyEvent);
+                    tb.KeyDown+=new KeyEventHandler(box_KeyDown);
                     tb.RightToLeft = RightToLeft.No;
                     this.Invoke(new MethodInvoker(() =>
                     {
@@ -347,7 +347,7 @@ namespace topsis3
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {            
             // Switching the view rewrites the cells from the stored arrays in row-major order,
-            // with criterion as the outer loop. array9, array99 and array98 must therefore hold
+            // with criterion as the outer loop. decision_values, normalized_values and weighted_values must therefore hold
             // x*y values in that same order.
             if (comboBox1.SelectedItem.ToString() == "ماتریس تصمیم")
             {
@@ -357,7 +357,7 @@ namespace topsis3
                     for (int j = 9; j <= x + 8; j++)
                     {
                         TextBox tb = Controls.Find("tb" + j + "-" + i, true).FirstOrDefault() as TextBox;
-                        tb.Text = array9[q].ToString();
+                        tb.Text = decision_values[q].ToString();
                         q++;
                     }
                 }
@@ -370,7 +370,7 @@ namespace topsis3
                     for (int j = 9; j <= x + 8; j++)
                     {
                         TextBox tb = Controls.Find("tb" + j + "-" + i, true).FirstOrDefault() as TextBox;
-                        tb.Text = array99[q].ToString();
+                        tb.Text = normalized_values[q].ToString();
                         q++;
                     }
                 }
@@ -383,7 +383,7 @@ namespace topsis3
                     for (int j = 9; j <= x + 8; j++)
                     {
                         TextBox tb = Controls.Find("tb" + j + "-" + i, true).FirstOrDefault() as TextBox;
-                        tb.Text = array98[q].ToString();
+                        tb.Text = weighted_values[q].ToString();
                         q++;
                     }
                 }
@@ -398,7 +398,7 @@ namespace topsis3
 
         }
 
-        public void checkboxok()
+        public void entropy_weights()
         {
             // Snapshot of the raw matrix, read row by row (criterion rows 9..y+8, alternative
             // columns 9..x+8) so the cells can be restored after the weight calculation overwrites
@@ -584,9 +584,9 @@ System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
             {
                 TextBox g = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
                 string data = g.Text;
-                // array5 is indexed by alternative position (0..x-1), matching the order of the
+                // dominance_counts is indexed by alternative position (0..x-1), matching the order of the
                 // tbsoton boxes.
-                series1.Points.AddXY(data, array5[x1 - 9]);
+                series1.Points.AddXY(data, dominance_counts[x1 - 9]);
             }
             this.chart1.Series.Add(series1);
         }
@@ -618,7 +618,7 @@ System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
         /// Enter moves focus to the next control in tab order, just like Tab. Handled stops the key
         /// being processed further by the text box.
         /// </summary>
-        private void xKeyEvent(object sender, KeyEventArgs e)
+        private void box_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

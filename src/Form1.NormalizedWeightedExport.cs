@@ -21,7 +21,7 @@ namespace topsis3
             {
                 MessageBox.Show(" ماتریس ساخته نشده است", "خطا");
             }
-            else if (!run_tester)
+            else if (!calculation_done)
             {
                 MessageBox.Show(" محاسبه انجام نشده است", "خطا");
             }
@@ -59,11 +59,11 @@ namespace topsis3
 
                         for (int j = 9; j <= x + 8; j++)
                         {
-                            // Consumes array99 column by column: the inner loop walks the x rows
+                            // Consumes normalized_values column by column: the inner loop walks the x rows
                             // of one column before i moves on, so temp = (i - 9) * x + (j - 9).
-                            // With x = 3, the cell for i = 10, j = 9 reads array99[3]. The array
+                            // With x = 3, the cell for i = 10, j = 9 reads normalized_values[3]. The array
                             // must be stored in that order and hold at least x * y values.
-                            worksheet.Cells[j - 7, i - 7] = array99[temp].ToString();
+                            worksheet.Cells[j - 7, i - 7] = normalized_values[temp].ToString();
                             worksheet.Cells[j - 7, i - 7].Interior.Color = ColorTranslator.ToOle(Color.Beige);
                             temp++;
 
@@ -93,7 +93,7 @@ namespace topsis3
             {
                 MessageBox.Show(" ماتریس ساخته نشده است", "خطا");
             }
-            else if (!run_tester)
+            else if (!calculation_done)
             {
                 MessageBox.Show(" محاسبه انجام نشده است", "خطا");
             }
@@ -124,8 +124,8 @@ namespace topsis3
 
                         for (int j = 9; j <= x + 8; j++)
                         {
-                            // Same layout as the normalized export, read from array98 instead.
-                            worksheet.Cells[j - 7, i - 7] = array98[temp].ToString();
+                            // Same layout as the normalized export, read from weighted_values instead.
+                            worksheet.Cells[j - 7, i - 7] = weighted_values[temp].ToString();
                             worksheet.Cells[j - 7, i - 7].Interior.Color = ColorTranslator.ToOle(Color.Beige);
                             temp++;
 

@@ -1,7 +1,7 @@
 /*
  * Loads a decision matrix from a spreadsheet into the form's controls when the open menu item is
  * clicked, but only if a stored setting equals a fixed value. It reads the two counts from row 2
- * with Excel Interop and calls c_m, then loops over this.y criteria and this.x rows. Each sheet
+ * with Excel Interop and calls build_matris, then loops over this.y criteria and this.x rows. Each sheet
  * value goes into a control found by a composed name, so the control naming and the sheet layout
  * must stay in step.
  */
@@ -59,10 +59,10 @@ namespace topsis3
 							{
 								this.textBox2.Text = cell.Cells[2, 2].Value2.ToString();
 							}
-							// c_m runs only after both count boxes are filled, and this.x and
+							// build_matris runs only after both count boxes are filled, and this.x and
 							// this.y are read only after this call.
 							this.open_file = true;
-							this.c_m();
+							this.build_matris();
 							// Control index i starts at 9 and the sheet column is i - 7, so with y
 							// = 3 the loop reads columns 2 to 4. Checkboxes use i - 8 (chk1 to
 							// chk3), while the tbv and tbsatr boxes use i itself.

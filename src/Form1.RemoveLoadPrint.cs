@@ -108,7 +108,7 @@ namespace topsis3
             radioButton2.Checked = true;
             radioButton3.Checked = true;
             progressBar1.Visible = false;
-            textBox3.Text = a.ToString();
+            textBox3.Text = cell_width.ToString();
 
             string s1 = topsis3.Properties.Settings.Default.tb2;
             string test = "sdfasdgabsdkgbaasdfsdaf";
@@ -231,7 +231,7 @@ namespace topsis3
 
             if (create_matris == false)
             { MessageBox.Show(" ماتریس ساخته نشده است", "خطا"); return; }
-            if (run_tester == false)
+            if (calculation_done == false)
             { MessageBox.Show(" محاسبه انجام نشده است", "خطا"); return; }
 
                 // This is only advice; printing still goes ahead after the message.

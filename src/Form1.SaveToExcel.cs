@@ -4,7 +4,7 @@
  * raises and saves the counter, starts Excel through COM and writes fixed labels. It then finds
  * the form's controls by composed names: one loop over criterion columns fills flags, weights,
  * headers and matrix cells, and a second loop over option rows fills row labels and, only when
- * run_tester is set, two result rows. Any exception, including a missing control, is reported in
+ * calculation_done is set, two result rows. Any exception, including a missing control, is reported in
  * message boxes.
  */
 using System.Linq;
@@ -105,9 +105,9 @@ namespace topsis3
                     // sheet while results read across it.
                     for (int k = 9; k <= x + 8; k++)
                     {
-                        // The result rows are written only when run_tester is true; otherwise rows
+                        // The result rows are written only when calculation_done is true; otherwise rows
                         // 4 and 5 keep just their labels.
-                        if (run_tester)
+                        if (calculation_done)
                         {
                             System.Windows.Forms.TextBox bnn = (System.Windows.Forms.TextBox)this.Controls.Find("tbnnn" + (k), true).FirstOrDefault();
                             Excel_Sheet.Cells[4, k - 7] = bnn.Text;

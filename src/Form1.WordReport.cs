@@ -17,7 +17,7 @@ namespace topsis3
             {
                 MessageBox.Show(" ماتریس ساخته نشده است", "خطا");
             }
-            else if (run_tester==false)
+            else if (calculation_done==false)
             {
                 MessageBox.Show(" محاسبه انجام نشده است", "خطا");
             }
@@ -189,10 +189,10 @@ namespace topsis3
                     miiTable1.Cell(1, 1).Range.Text = "ماتریس بی مقیاس"; 
                     miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
 
-                    // This is a running index into array99, which is laid out criterion by
+                    // This is a running index into normalized_values, which is laid out criterion by
                     // criterion. Index (l - 9) * x + (b - 9) holds criterion l and alternative b.
                     // For example, with x = 3, the first alternative of the second criterion is
-                    // index 3. array99 must hold at least x * y values.
+                    // index 3. normalized_values must hold at least x * y values.
                     int whilekey3 = 0;
                     for (int l = 9; l <y+8+1 ; l++)
                     {
@@ -211,7 +211,7 @@ namespace topsis3
                         Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(b - 7, l - 7);
                         // The values are written with default ToString formatting, so the Word
                         // table shows the same digits as that conversion.
-                        c2.Range.Text = array99[whilekey3].ToString();
+                        c2.Range.Text = normalized_values[whilekey3].ToString();
                         c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         whilekey3++;
                     }
@@ -252,7 +252,7 @@ namespace topsis3
                     miiTable1.Cell(1, 1).Range.Text = "ماتریس وزین";
                     miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                     miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
-                    // Like the index above, this walks array98 in criterion-major order, so the
+                    // Like the index above, this walks weighted_values in criterion-major order, so the
                     // array needs at least x * y entries in that order.
                     int whilekey1 = 0;
                     for (int l = 9; l < y + 8 + 1; l++)
@@ -270,7 +270,7 @@ namespace topsis3
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
                             Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(b - 7, l - 7);
-                            c2.Range.Text = array98[whilekey1].ToString();
+                            c2.Range.Text = weighted_values[whilekey1].ToString();
                             c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                             whilekey1++;
                         }
@@ -348,7 +348,7 @@ namespace topsis3
                         progressBar1.Value = (l - 8) * 100 / x;
                     }
                     // i is the row alternative and b is the column alternative, both offset by 9.
-                    // The array is read at [i - 9, b - 9], so cccc must be at least x by x with
+                    // The array is read at [i - 9, b - 9], so concordance_matrix must be at least x by x with
                     // row-major meaning: row i compared against column b.
                     for (int i = 9; i < x + 8 + 1; i++)
                     {
@@ -356,14 +356,14 @@ namespace topsis3
                         {
                             Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(i - 7,b-7);
                             // An alternative is not compared with itself. The diagonal shows "-",
-                            // and cccc[k, k] is never read, whatever it holds.
+                            // and concordance_matrix[k, k] is never read, whatever it holds.
                             if(i == b)
                             {
                                 c2.Range.Text = "-";
                             }
                             else
                             {
-                                c2.Range.Text = cccc[i-9,b-9].ToString();
+                                c2.Range.Text = concordance_matrix[i-9,b-9].ToString();
                             }
                             
                             c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
@@ -384,7 +384,7 @@ namespace topsis3
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
-                    // This is the same square layout as the concordance table, read from dddd with
+                    // This is the same square layout as the concordance table, read from discordance_matrix with
                     // the same [row, column] meaning and the diagonal skipped.
                     miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
                     miiTable1.Borders.Enable = 1;
@@ -421,7 +421,7 @@ namespace topsis3
 
                         progressBar1.Value = (l - 8) * 100 / x;
                     }
-                    // Only off-diagonal cells of dddd are read. Its diagonal content never reaches
+                    // Only off-diagonal cells of discordance_matrix are read. Its diagonal content never reaches
                     // the document.
                     for (int i = 9; i < x + 8 + 1; i++)
                     {
@@ -434,7 +434,7 @@ namespace topsis3
                             }
                             else
                             {
-                                c2.Range.Text = dddd[i-9,b-9].ToString();
+                                c2.Range.Text = discordance_matrix[i-9,b-9].ToString();
                             }
 
                             c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
@@ -455,7 +455,7 @@ namespace topsis3
                     mNormalParagraph.Range.Text = "...";
 
                     // The boolean concordance matrix uses the same square layout, with values from
-                    // bbbb.
+                    // concordance_flags.
                     miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range,x+1, x+1, ref missing, ref missing);
                     miiTable1.Borders.Enable = 1;
                     miiTable1.Cell(1, 1).Range.Text = "ماتریس بولینی هماهنگی"; 
@@ -492,7 +492,7 @@ namespace topsis3
 
                         progressBar1.Value = (l - 8) * 100 / x;
                     }
-                    // bbbb values are printed with ToString. If bbbb holds booleans, the cells
+                    // concordance_flags values are printed with ToString. If concordance_flags holds booleans, the cells
                     // show True/False rather than 1/0.
                     for (int i = 9; i < x + 8 + 1; i++)
                     {
@@ -505,7 +505,7 @@ namespace topsis3
                             }
                             else
                             {
-                                c2.Range.Text = bbbb[i - 9, b - 9].ToString();
+                                c2.Range.Text = concordance_flags[i - 9, b - 9].ToString();
                             }
 
                             c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
@@ -525,7 +525,7 @@ namespace topsis3
                     mNormalParagraph.Range.Text = "...";
 
                     // The boolean discordance matrix uses the same square layout, with values from
-                    // hhhh.
+                    // discordance_flags.
                     miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1,x+1, ref missing, ref missing);
                     miiTable1.Borders.Enable = 1;
                     miiTable1.Cell(1, 1).Range.Text = "ماتریس بولینی ناهماهنگی"; 
@@ -573,7 +573,7 @@ namespace topsis3
                             }
                             else
                             {
-                                c2.Range.Text = hhhh[i - 9, b - 9].ToString();
+                                c2.Range.Text = discordance_flags[i - 9, b - 9].ToString();
                             }
 
                             c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
@@ -595,7 +595,7 @@ namespace topsis3
                     mNormalParagraph.Range.Text = "...";
 
                     // The final dominance matrix uses the same square layout, with values from
-                    // zzzz and the diagonal shown as "-".
+                    // dominance_matrix and the diagonal shown as "-".
                     miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
                     miiTable1.Borders.Enable = 1;
                     miiTable1.Cell(1, 1).Range.Text = "ماتریس چیرگی"; 
@@ -643,7 +643,7 @@ namespace topsis3
                             }
                             else
                             {
-                                c2.Range.Text = zzzz[i - 9, b - 9].ToString();
+                                c2.Range.Text = dominance_matrix[i - 9, b - 9].ToString();
                             }
 
                             c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;

@@ -7,7 +7,7 @@
  * criterion next to the existing controls. button2_Click validates the grid, normalises and
  * weights it, builds concordance and discordance matrices, and writes a ranking into panel2.
  * reset_matris removes everything again. The counts x and y, the flags create_matris and
- * run_tester, and the result arrays are form fields shared by these methods.
+ * calculation_done, and the result arrays are form fields shared by these methods.
  */
 using System;
 using System.Collections.Generic;
@@ -19,15 +19,14 @@ namespace topsis3
 {
     public partial class Form1 : Form
     {
-        // x alternatives and y criteria; a is the width of every grid box, kept within 50..80.
-        int x = 0, y = 0, a = 70;
-        bool create_matris = false, run_tester = false, open_file = false;
+        // x alternatives and y criteria; cell_width is the width of every grid box, 50..80.
+        int x = 0, y = 0, cell_width = 70;
+        bool create_matris = false, calculation_done = false, open_file = false;
         // Results of the last calculation, sized for a matrix of up to 100 alternatives and 100
-        // criteria: array5 the dominance counts, array9, array99 and array98 the decision,
-        // normalised and weighted values, and the pair matrices of concordance (cccc), discordance
-        // (dddd), boolean concordance (bbbb) and discordance (hhhh) and final dominance (zzzz).
-        double[] array5 = new double[100], array9 = new double[10000], array98 = new double[10000], array99 = new double[10000];
-        double[,] cccc = new double[100, 100], dddd = new double[100, 100], bbbb = new double[100, 100], hhhh = new double[100, 100], zzzz = new double[100, 100];
+        // criteria: the dominance counts, the decision, normalised and weighted values, and the pair
+        // matrices of concordance, discordance, their boolean flags and the final dominance.
+        double[] dominance_counts = new double[100], decision_values = new double[10000], weighted_values = new double[10000], normalized_values = new double[10000];
+        double[,] concordance_matrix = new double[100, 100], discordance_matrix = new double[100, 100], concordance_flags = new double[100, 100], discordance_flags = new double[100, 100], dominance_matrix = new double[100, 100];
 
         public Form1()
         {
@@ -48,7 +47,7 @@ namespace topsis3
             else
             {
                 // stop halts the calculation after any validation failure. stoop2 marks a failure
-                // in the cell check only, so the weight check and checkboxok are skipped in that
+                // in the cell check only, so the weight check and entropy_weights are skipped in that
                 // case.
                 Boolean ok;
                 Double value=0;
@@ -90,11 +89,11 @@ namespace topsis3
                 }
                 if(stoop2==false)
                 {
-                    // checkboxok is reached only when radioButton1 is selected and every cell has
+                    // entropy_weights is reached only when radioButton1 is selected and every cell has
                     // parsed.
                     if (radioButton1.Checked == true)
                     {
-                        checkboxok();
+                        entropy_weights();
                     }
                 }
                 if (stoop2 == false)
@@ -117,28 +116,28 @@ namespace topsis3
                
 
 
-                // array9 stores the raw values criterion-major, at index criterion*x +
+                // decision_values stores the raw values criterion-major, at index criterion*x +
                 // alternative. For example, with x=3 the cell tb10-11 (second alternative, third
                 // criterion) lands at 2*3+1 = 7.
                 if (stop == false)
                 {
-                    int array9ij = 0;
+                    int decision_index = 0;
                    
                     for (int yy = 9; yy <= y + 8; yy++)
                     {
                         for (int xx = 9; xx <= x + 8; xx++)
                         {
                             TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                            array9[array9ij] = Double.Parse(tttt.Text);
+                            decision_values[decision_index] = Double.Parse(tttt.Text);
                             
-                            array9ij++;
+                            decision_index++;
                         }
                     }
 
-                    array9ij = 0;
-                    int array99ij = 0;
+                    decision_index = 0;
+                    int normalized_index = 0;
                     // Vector normalisation per criterion: each value is divided by the square root
-                    // of the sum of squares of its column, and the result goes into array99 in the
+                    // of the sum of squares of its column, and the result goes into normalized_values in the
                     // same criterion-major order. For example, column values 3 and 4 give a root
                     // of 5 and normalised values 0.6 and 0.8.
                     for (int yy = 9; yy <= y + 8; yy++)
@@ -159,13 +158,13 @@ namespace topsis3
                         {
                             TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
                             sum3 = Double.Parse(tttt.Text) / sum2;
-                            array99[array99ij] = Math.Round(sum3, 8);
-                            array99ij++;
+                            normalized_values[normalized_index] = Math.Round(sum3, 8);
+                            normalized_index++;
                         }
                     }
-                    array9ij = 0;
-                    array99ij = 0;
-                    int array98ij = 0;
+                    decision_index = 0;
+                    normalized_index = 0;
+                    int weighted_index = 0;
                     for (int yy = 9; yy <= y + 8; yy++)
                     {
                         double sum = 0;
@@ -174,12 +173,12 @@ namespace topsis3
                             TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
                             TextBox tttt2 = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
 
-                            sum = (array99[array99ij] * Double.Parse(tttt2.Text));
+                            sum = (normalized_values[normalized_index] * Double.Parse(tttt2.Text));
                             tttt.Text = sum.ToString();
 
-                            array98[array98ij] = Math.Round(sum, 6);
-                            array98ij++;
-                            array99ij++;
+                            weighted_values[weighted_index] = Math.Round(sum, 6);
+                            weighted_index++;
+                            normalized_index++;
                             progressBar1.Value = (yy * 100) / (y + 8);
                         }
                     }
@@ -233,7 +232,7 @@ namespace topsis3
                     #endregion
                     #region p&q
                     // The concordance index of a pair is the sum of the weights of its concordant
-                    // criteria, with -97 on the diagonal, and it is copied into cccc. Cj adds only
+                    // criteria, with -97 on the diagonal, and it is copied into concordance_matrix. Cj adds only
                     // positive sums, which keeps the diagonal marker out.
                     double Cj = 0;
                     double[,] array13 = new double[x, x];
@@ -255,7 +254,7 @@ namespace topsis3
                                 }
                             }
                             array13[xx - 9, xxx - 9] = sum;
-                            cccc[xx - 9, xxx - 9] = sum;
+                            concordance_matrix[xx - 9, xxx - 9] = sum;
                             if (sum > 0)
                             {
                                 Cj = Cj + sum;
@@ -297,7 +296,7 @@ namespace topsis3
 
                     // For the discordance index of a pair, max1 is the largest difference over all
                     // criteria and max2 is the largest positive difference among the discordant
-                    // criteria. Their ratio goes to array17, and a rounded copy goes to dddd. For
+                    // criteria. Their ratio goes to array17, and a rounded copy goes to discordance_matrix. For
                     // example, differences 0.1, 0.3 and 0.2, with the first and third criteria
                     // discordant, give 0.2/0.3 ≈ 0.667.
                     double Dj = 0;
@@ -337,7 +336,7 @@ namespace topsis3
                             if (xxx != xx)
                             {
                                 array17[xx - 9, xxx - 9] = max2 / max1;
-                                dddd[xx - 9, xxx - 9] = Math.Round(array17[xx - 9, xxx - 9], 6);
+                                discordance_matrix[xx - 9, xxx - 9] = Math.Round(array17[xx - 9, xxx - 9], 6);
                             }
                             else
                             {
@@ -358,7 +357,7 @@ namespace topsis3
 
                     // array18 is 1 when a pair's concordance index is at least Cj. array19 is 1
                     // only when its discordance index is below Dj, so an index equal to Dj gives
-                    // 0. The diagonal markers are -93 and -92, and copies go to bbbb and hhhh.
+                    // 0. The diagonal markers are -93 and -92, and copies go to concordance_flags and discordance_flags.
                     double[,] array18 = new double[x, x];
                     double[,] array19 = new double[x, x];
                     for (int xx = 9; xx <= x + 8; xx++)
@@ -390,8 +389,8 @@ namespace topsis3
                                 array18[xx - 9, xxx - 9] = -93;
                                 array19[xx - 9, xxx - 9] = -92;
                             }
-                            bbbb[xx - 9, xxx - 9] = array18[xx - 9, xxx - 9];
-                            hhhh[xx - 9, xxx - 9] = array19[xx - 9, xxx - 9];
+                            concordance_flags[xx - 9, xxx - 9] = array18[xx - 9, xxx - 9];
+                            discordance_flags[xx - 9, xxx - 9] = array19[xx - 9, xxx - 9];
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
                     }
@@ -399,7 +398,7 @@ namespace topsis3
                     // A pair dominates only when both flags are 1, because their product is used.
                     // array20 counts, per row, how many other alternatives that row dominates, and
                     // the -91 diagonal is never counted; a row whose products are 1, 0 and 1
-                    // scores 2. zzzz keeps the product matrix.
+                    // scores 2. dominance_matrix keeps the product matrix.
                     double[,] array21 = new double[x, x];
                     double[] array20 = new double[x];
                     for (int xx = 9; xx <= x + 8; xx++)
@@ -417,19 +416,19 @@ namespace topsis3
                             {
                                 array21[xx - 9, xxx - 9] = -91;
                             }
-                            zzzz[xx - 9, xxx - 9] = array21[xx - 9, xxx - 9];
+                            dominance_matrix[xx - 9, xxx - 9] = array21[xx - 9, xxx - 9];
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
                         array20[xx - 9] = number;
                     }
-                    // array5 keeps the scores on the form, while array8 is a working copy that the
+                    // dominance_counts keeps the scores on the form, while array8 is a working copy that the
                     // ranking below overwrites.
                     double[] array8 = new double[x];
                     double[] array7 = new double[x];
 
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        array5[xx - 9] = array20[xx - 9];
+                        dominance_counts[xx - 9] = array20[xx - 9];
                         array8[xx - 9] = array20[xx - 9];
                     }
                     // Removes the ranking boxes from any earlier run, so the name lookups below
@@ -454,7 +453,7 @@ namespace topsis3
                     for (int tt = 9; tt <= x + 8; tt++)
                     {
                         TextBox tttt = new TextBox();
-                        tttt.Size = new Size(a, 20);
+                        tttt.Size = new Size(cell_width, 20);
                         TextBox tttt2 = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
                         tttt.Location = new Point((tttt2.Location.X) + (tt * 80) - 725, 32);
                         tttt.BackColor = Color.GreenYellow;
@@ -467,7 +466,7 @@ namespace topsis3
                     for (int tt = 9; tt <= x + 8; tt++)
                     {
                         TextBox tttt = new TextBox();
-                        tttt.Size = new Size(a, 20);
+                        tttt.Size = new Size(cell_width, 20);
                         TextBox tttt2 = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
                         tttt.Location = new Point((tttt2.Location.X) + (tt * 80) - 725, 7);
                         tttt.BackColor = Color.Cornsilk;
@@ -513,8 +512,8 @@ namespace topsis3
                     radioButton3.Checked = false;
                     radioButton3.Checked = true;
 
-                    // run_tester tells reset_matris that panel2 now holds ranking boxes to remove.
-                    run_tester = true;
+                    // calculation_done tells reset_matris that panel2 now holds ranking boxes to remove.
+                    calculation_done = true;
                     progressBar1.Visible = false;
                     comboBox1.SelectedIndex = 1;
                     comboBox1.SelectedIndex = 0;
@@ -580,8 +579,8 @@ namespace topsis3
             for (int xx = 9; xx <= x + 8; xx++)
             {                
                 // Ranking boxes exist only after a successful calculation, which is what
-                // run_tester records.
-                if (run_tester == true)
+                // calculation_done records.
+                if (calculation_done == true)
                 {
                     TextBox tttt4 = this.Controls.Find("tbnnn" + xx, true).FirstOrDefault() as TextBox;
                     TextBox tttt5 = this.Controls.Find("tbnr" + xx, true).FirstOrDefault() as TextBox;
@@ -599,7 +598,7 @@ namespace topsis3
             x = 0;
             y = 0;
             progressBar1.Visible = false;
-            run_tester = false;
+            calculation_done = false;
             // Clears every chart series so no result from the discarded matrix stays visible.
             chart1.Series.Clear();
             textBox4.Text = "  برای شروع تعداد گزینه و تعداد معیار را وارد و ماتریس را بسازید. ";
@@ -640,7 +639,7 @@ namespace topsis3
                 x = int.Parse(textBox1.Text);
                 int x1 = int.Parse(textBox1.Text) + 8;
                 TextBox new_text_box = new TextBox();
-                new_text_box.Size = new Size(a, 20);
+                new_text_box.Size = new Size(cell_width, 20);
                 TextBox textbox2 = this.Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
                 new_text_box.Location = new Point((textbox2.Location.X), (textbox2.Location.Y) + 25);
                 new_text_box.BackColor = Color.Aqua;
@@ -654,7 +653,7 @@ namespace topsis3
                     // number as default text, so the third alternative's cells show 3.
                     int y1 = int.Parse(textBox1.Text) + 8;
                     TextBox new_text_box1 = new TextBox();
-                    new_text_box1.Size = new Size(a, 20);
+                    new_text_box1.Size = new Size(cell_width, 20);
                     new_text_box1.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     TextBox textbox3 = this.Controls.Find("tbsoton" + (y1 - 1), true).FirstOrDefault() as TextBox;
                     TextBox textbox4 = this.Controls.Find("tb" + (y1 - 1) + "-" + yy, true).FirstOrDefault() as TextBox;
@@ -673,7 +672,7 @@ namespace topsis3
 
         private void button1_Click(object sender, EventArgs e)
         {
-            c_m();
+            build_matris();
         }
 
         /// <summary>
@@ -682,7 +681,7 @@ namespace topsis3
         /// made here; BG_DoWork grows the rest from them, in the background, or at once when a
         /// file is being opened.
         /// </summary>
-        public void c_m()
+        public void build_matris()
         {
             int xx, yy;
             if (create_matris == true)
@@ -698,10 +697,10 @@ namespace topsis3
                 Func<string, int, int, TextBox> seed = (name, left, top) =>
                 {
                     TextBox tb = new TextBox();
-                    tb.Size = new Size(a, 20);
+                    tb.Size = new Size(cell_width, 20);
                     tb.Location = new Point(left, top);
                     tb.Name = name;
-                    tb.KeyDown += new KeyEventHandler(xKeyEvent);
+                    tb.KeyDown += new KeyEventHandler(box_KeyDown);
                     panel1.Controls.Add(tb);
                     return tb;
                 };
@@ -755,7 +754,7 @@ namespace topsis3
                 progressBar1.Visible = true;
                 int y1 = int.Parse(textBox2.Text) + 8;
                 TextBox new_text_box = new TextBox();
-                new_text_box.Size = new Size(a, 20);
+                new_text_box.Size = new Size(cell_width, 20);
                 TextBox textbox2 = this.Controls.Find("tbsatr" + (y1 - 1), true).FirstOrDefault() as TextBox;
                 // The criterion name box and the weight box are each placed 80 px right of the
                 // previous criterion's boxes, which must already exist.
@@ -766,7 +765,7 @@ namespace topsis3
                 panel1.Controls.Add(new_text_box);
                 
                 TextBox new_text_box2 = new TextBox();
-                new_text_box2.Size = new Size(a, 20);
+                new_text_box2.Size = new Size(cell_width, 20);
                 TextBox textbox4 = this.Controls.Find("tbv" + (y1 - 1), true).FirstOrDefault() as TextBox;
                 new_text_box2.Location = new Point((textbox4.Location.X) + 80, (textbox4.Location.Y));
                 new_text_box2.BackColor = Color.Azure;
@@ -786,7 +785,7 @@ namespace topsis3
                     // gives -5+2*25), then 25 px lower for each further alternative.
                     int x1 = int.Parse(textBox2.Text) + 8;
                     TextBox new_text_box1 = new TextBox();
-                    new_text_box1.Size = new Size(a, 20);
+                    new_text_box1.Size = new Size(cell_width, 20);
                     new_text_box1.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     TextBox textbox3 = this.Controls.Find("tbsatr" + (x1 - 1), true).FirstOrDefault() as TextBox;
                     new_text_box1.Location = new Point((textbox3.Location.X)+80, (textbox3.Location.Y) - 5 + (xx - 7) * 25);
