@@ -46,13 +46,13 @@ namespace topsis3
             { MessageBox.Show("لطفا ابتدا ماتریس مورد نظر را بسازید و مقدار دهی نمایید", "خطا"); }
             else
             {
-                // stop halts the calculation after any validation failure. stoop2 marks a failure
+                // stop halts the calculation after any validation failure. cell_missing marks a failure
                 // in the cell check only, so the weight check and entropy_weights are skipped in that
                 // case.
                 Boolean ok;
                 Double value=0;
                 bool stop=false;
-                bool stoop2 = false;
+                bool cell_missing = false;
                 progressBar1.Visible = true;
 
                 // Progress is yy*100/(y+8), and yy never exceeds y+8, so it ends at exactly 100
@@ -66,19 +66,19 @@ namespace topsis3
                     {
                         // The lookup searches nested panels recursively by name and takes the
                         // first match.
-                        TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                        TextBox cell_box = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
 
                         // TryParse uses the current culture, so the decimal separator must match
                         // the Windows regional setting; the second message below warns about
                         // exactly this.
-                        ok = Double.TryParse(tttt.Text, out value);
+                        ok = Double.TryParse(cell_box.Text, out value);
                         if (ok == false)
                         {
                             MessageBox.Show("ماتریس تصمیم را تکمیل کنید", "خطا");
                             MessageBox.Show("در وارد کردن اعداد اعشاری دقت نمایید. بسته به تعریف ویندوز ممکن است به جای نقطه از / به عنوان اعشار استفاده شود.", "توجه");
 
                             stop = true;
-                            stoop2 = true;
+                            cell_missing = true;
                             // break only leaves the inner loop, so pushing yy past y+8 also ends
                             // the outer loop, and the two messages appear once.
                             yy = y + 9;
@@ -87,7 +87,7 @@ namespace topsis3
                         }
                     }
                 }
-                if(stoop2==false)
+                if(cell_missing==false)
                 {
                     // entropy_weights is reached only when radioButton1 is selected and every cell has
                     // parsed.
@@ -96,13 +96,13 @@ namespace topsis3
                         entropy_weights();
                     }
                 }
-                if (stoop2 == false)
+                if (cell_missing == false)
                 {
                     for (int yy = 9; yy <= y + 8; yy++)
                     {
-                        TextBox tttt = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+                        TextBox weight_box = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
 
-                        ok = Double.TryParse(tttt.Text, out value);
+                        ok = Double.TryParse(weight_box.Text, out value);
                         if (ok == false)
                         {
                             MessageBox.Show("وزن شاخص‌ها وارد نشده است", "خطا");
@@ -127,8 +127,8 @@ namespace topsis3
                     {
                         for (int xx = 9; xx <= x + 8; xx++)
                         {
-                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                            decision_values[decision_index] = Double.Parse(tttt.Text);
+                            TextBox cell_box = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            decision_values[decision_index] = Double.Parse(cell_box.Text);
                             
                             decision_index++;
                         }
@@ -142,23 +142,23 @@ namespace topsis3
                     // of 5 and normalised values 0.6 and 0.8.
                     for (int yy = 9; yy <= y + 8; yy++)
                     {
-                        double sum2 = 0;
+                        double norm = 0;
 
                         for (int xx = 9; xx <= x + 8; xx++)
                         {
-                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                            sum2 = sum2 + (Math.Pow(Double.Parse(tttt.Text), 2));
+                            TextBox cell_box = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            norm = norm + (Math.Pow(Double.Parse(cell_box.Text), 2));
                             progressBar1.Value = (yy * 100) / (y + 8);
                            
                         }
-                        sum2 = Math.Sqrt(sum2);
+                        norm = Math.Sqrt(norm);
 
-                        double sum3=0;
+                        double normalized_value=0;
                         for (int xx = 9; xx <= x + 8; xx++)
                         {
-                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                            sum3 = Double.Parse(tttt.Text) / sum2;
-                            normalized_values[normalized_index] = Math.Round(sum3, 8);
+                            TextBox cell_box = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            normalized_value = Double.Parse(cell_box.Text) / norm;
+                            normalized_values[normalized_index] = Math.Round(normalized_value, 8);
                             normalized_index++;
                         }
                     }
@@ -170,11 +170,11 @@ namespace topsis3
                         double sum = 0;
                         for (int xx = 9; xx <= x + 8; xx++)
                         {
-                            TextBox tttt = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                            TextBox tttt2 = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+                            TextBox cell_box = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                            TextBox weight_box = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
 
-                            sum = (normalized_values[normalized_index] * Double.Parse(tttt2.Text));
-                            tttt.Text = sum.ToString();
+                            sum = (normalized_values[normalized_index] * Double.Parse(weight_box.Text));
+                            cell_box.Text = sum.ToString();
 
                             weighted_values[weighted_index] = Math.Round(sum, 6);
                             weighted_index++;
@@ -184,47 +184,47 @@ namespace topsis3
                     }
                     #region جواب مثبت و منفی
                     double[] array10 = new double[y];
-                    double[,,] array11 = new double[x, x, y];
-                    double[,,] array12 = new double[x, x, y];
+                    double[,,] concordant_sets = new double[x, x, y];
+                    double[,,] discordant_sets = new double[x, x, y];
 
                     // Builds concordance and discordance sets for each ordered pair (row
-                    // alternative xx, column alternative xxx) and each criterion. array11 holds
+                    // alternative xx, column alternative other_alt) and each criterion. concordant_sets holds
                     // the 1-based criterion number when the criterion is concordant and -99
-                    // otherwise, and array12 is the mirror for discordance. The diagonal gets -98
+                    // otherwise, and discordant_sets is the mirror for discordance. The diagonal gets -98
                     // in both. Later stages only test whether a value is greater than zero.
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
                             for (int yy = 9; yy <= y + 8; yy++)
                             {
-                                TextBox ttbb = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                                if (xxx != xx)
+                                TextBox row_cell = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                                if (other_alt != xx)
                                 {
-                                    TextBox tttt = this.Controls.Find("tb" + xxx + "-" + yy, true).FirstOrDefault() as TextBox;
-                                    CheckBox chkbox78 = this.Controls.Find("chk" + (yy - 8), true).FirstOrDefault() as CheckBox;
+                                    TextBox cell_box = this.Controls.Find("tb" + other_alt + "-" + yy, true).FirstOrDefault() as TextBox;
+                                    CheckBox direction_box = this.Controls.Find("chk" + (yy - 8), true).FirstOrDefault() as CheckBox;
 
                                     // A checked box makes the criterion concordant for the row
                                     // when the other alternative's value is at least its own; an
                                     // unchecked box makes it concordant when the other's value is
                                     // at most its own. Ties are concordant either way, so equal
                                     // values of 0.2 count for both directions of the pair.
-                                    if (chkbox78.Checked == true)
+                                    if (direction_box.Checked == true)
                                     {
-                                        if (Double.Parse(tttt.Text) >= Double.Parse(ttbb.Text))
-                                        { array11[xx - 9, xxx - 9, yy - 9] = (yy - 8); array12[xx - 9, xxx - 9, yy - 9] = -99; }
+                                        if (Double.Parse(cell_box.Text) >= Double.Parse(row_cell.Text))
+                                        { concordant_sets[xx - 9, other_alt - 9, yy - 9] = (yy - 8); discordant_sets[xx - 9, other_alt - 9, yy - 9] = -99; }
                                         else
-                                        { array12[xx - 9, xxx - 9, yy - 9] = (yy - 8); array11[xx - 9, xxx - 9, yy - 9] = -99; }
+                                        { discordant_sets[xx - 9, other_alt - 9, yy - 9] = (yy - 8); concordant_sets[xx - 9, other_alt - 9, yy - 9] = -99; }
                                     }
                                     else
                                     {
-                                        if (Double.Parse(tttt.Text) <= (Double.Parse(ttbb.Text)))
-                                        { array11[xx - 9, xxx - 9, yy - 9] = (yy - 8); array12[xx - 9, xxx - 9, yy - 9] = -99; }
+                                        if (Double.Parse(cell_box.Text) <= (Double.Parse(row_cell.Text)))
+                                        { concordant_sets[xx - 9, other_alt - 9, yy - 9] = (yy - 8); discordant_sets[xx - 9, other_alt - 9, yy - 9] = -99; }
                                         else
-                                        { array12[xx - 9, xxx - 9, yy - 9] = (yy - 8); array11[xx - 9, xxx - 9, yy - 9] = -99; }
+                                        { discordant_sets[xx - 9, other_alt - 9, yy - 9] = (yy - 8); concordant_sets[xx - 9, other_alt - 9, yy - 9] = -99; }
                                     }
                                 }
-                                else { array12[xx - 9, xxx - 9, yy - 9] = -98; array11[xx - 9, xxx - 9, yy - 9] = -98; }
+                                else { discordant_sets[xx - 9, other_alt - 9, yy - 9] = -98; concordant_sets[xx - 9, other_alt - 9, yy - 9] = -98; }
                             }
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
@@ -235,26 +235,26 @@ namespace topsis3
                     // criteria, with -97 on the diagonal, and it is copied into concordance_matrix. Cj adds only
                     // positive sums, which keeps the diagonal marker out.
                     double Cj = 0;
-                    double[,] array13 = new double[x, x];
+                    double[,] concordance_index = new double[x, x];
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
                             double sum = -97;
-                            if (xxx != xx)
+                            if (other_alt != xx)
                             {
                                 sum = 0;
                                 for (int yy = 9; yy <= y + 8; yy++)
                                 {
-                                    if (array11[xx - 9, xxx - 9, yy - 9] > 0)
+                                    if (concordant_sets[xx - 9, other_alt - 9, yy - 9] > 0)
                                     {
-                                        TextBox tttt2 = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
-                                        sum = sum + Double.Parse(tttt2.Text);
+                                        TextBox weight_box = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+                                        sum = sum + Double.Parse(weight_box.Text);
                                     }
                                 }
                             }
-                            array13[xx - 9, xxx - 9] = sum;
-                            concordance_matrix[xx - 9, xxx - 9] = sum;
+                            concordance_index[xx - 9, other_alt - 9] = sum;
+                            concordance_matrix[xx - 9, other_alt - 9] = sum;
                             if (sum > 0)
                             {
                                 Cj = Cj + sum;
@@ -267,62 +267,62 @@ namespace topsis3
                     Cj = Cj / (x * (x - 1));
 
 
-                    // array14 holds the absolute per-criterion difference of the weighted values
+                    // abs_differences holds the absolute per-criterion difference of the weighted values
                     // for each pair, with -95 on the diagonal.
-                    double[,,] array14 = new double[x, x, y];
+                    double[,,] abs_differences = new double[x, x, y];
 
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
                             for (int yy = 9; yy <= y + 8; yy++)
                             {
-                                TextBox ttbb = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                                if (xxx != xx)
+                                TextBox row_cell = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                                if (other_alt != xx)
                                 {
 
-                                    TextBox tttt = this.Controls.Find("tb" + xxx + "-" + yy, true).FirstOrDefault() as TextBox;
-                                    array14[xx - 9, xxx - 9, yy - 9] = Math.Abs(Double.Parse(ttbb.Text) - Double.Parse(tttt.Text));
+                                    TextBox cell_box = this.Controls.Find("tb" + other_alt + "-" + yy, true).FirstOrDefault() as TextBox;
+                                    abs_differences[xx - 9, other_alt - 9, yy - 9] = Math.Abs(Double.Parse(row_cell.Text) - Double.Parse(cell_box.Text));
                                 }
                                 else
-                                { array14[xx - 9, xxx - 9, yy - 9] = -95; }
+                                { abs_differences[xx - 9, other_alt - 9, yy - 9] = -95; }
                             }
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
                     }
                     double[,] array15 = new double[x, x];
                     double[,] array16 = new double[x, x];
-                    double[,] array17 = new double[x, x];
+                    double[,] discordance_index = new double[x, x];
 
-                    // For the discordance index of a pair, max1 is the largest difference over all
-                    // criteria and max2 is the largest positive difference among the discordant
-                    // criteria. Their ratio goes to array17, and a rounded copy goes to discordance_matrix. For
+                    // For the discordance index of a pair, max_all is the largest difference over all
+                    // criteria and max_discordant is the largest positive difference among the discordant
+                    // criteria. Their ratio goes to discordance_index, and a rounded copy goes to discordance_matrix. For
                     // example, differences 0.1, 0.3 and 0.2, with the first and third criteria
                     // discordant, give 0.2/0.3 ≈ 0.667.
                     double Dj = 0;
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
-                            // max1 starts from the first criterion's difference. On the diagonal
-                            // the loop body is skipped, so max1 keeps the -95 marker for array15,
-                            // while array17 gets -94.
-                            double max1 = array14[xx - 9, xxx - 9, 0];
-                            double max2 = 0;
+                            // max_all starts from the first criterion's difference. On the diagonal
+                            // the loop body is skipped, so max_all keeps the -95 marker for array15,
+                            // while discordance_index gets -94.
+                            double max_all = abs_differences[xx - 9, other_alt - 9, 0];
+                            double max_discordant = 0;
 
                             for (int yy = 9; yy <= y + 8; yy++)
                             {
-                                if (xxx != xx)
+                                if (other_alt != xx)
                                 {
-                                    if (max1 < array14[xx - 9, xxx - 9, yy - 9])
+                                    if (max_all < abs_differences[xx - 9, other_alt - 9, yy - 9])
                                     {
-                                        max1 = array14[xx - 9, xxx - 9, yy - 9];
+                                        max_all = abs_differences[xx - 9, other_alt - 9, yy - 9];
                                     }
-                                    if (array14[xx - 9, xxx - 9, yy - 9] > 0 & array12[xx - 9, xxx - 9, yy - 9] > 0)
+                                    if (abs_differences[xx - 9, other_alt - 9, yy - 9] > 0 & discordant_sets[xx - 9, other_alt - 9, yy - 9] > 0)
                                     {
-                                        if (max2 < array14[xx - 9, xxx - 9, yy - 9])
+                                        if (max_discordant < abs_differences[xx - 9, other_alt - 9, yy - 9])
                                         {
-                                            max2 = array14[xx - 9, xxx - 9, yy - 9];
+                                            max_discordant = abs_differences[xx - 9, other_alt - 9, yy - 9];
                                         }
                                     }
                                 }
@@ -330,21 +330,21 @@ namespace topsis3
                                 {
                                 }
                             }
-                            array16[xx - 9, xxx - 9] = max2;
-                            array15[xx - 9, xxx - 9] = max1;
+                            array16[xx - 9, other_alt - 9] = max_discordant;
+                            array15[xx - 9, other_alt - 9] = max_all;
 
-                            if (xxx != xx)
+                            if (other_alt != xx)
                             {
-                                array17[xx - 9, xxx - 9] = max2 / max1;
-                                discordance_matrix[xx - 9, xxx - 9] = Math.Round(array17[xx - 9, xxx - 9], 6);
+                                discordance_index[xx - 9, other_alt - 9] = max_discordant / max_all;
+                                discordance_matrix[xx - 9, other_alt - 9] = Math.Round(discordance_index[xx - 9, other_alt - 9], 6);
                             }
                             else
                             {
-                                array17[xx - 9, xxx - 9] = -94;
+                                discordance_index[xx - 9, other_alt - 9] = -94;
                             }
-                            if (array17[xx - 9, xxx - 9] > 0)
+                            if (discordance_index[xx - 9, other_alt - 9] > 0)
                             {
-                                Dj = Dj + array17[xx - 9, xxx - 9];
+                                Dj = Dj + discordance_index[xx - 9, other_alt - 9];
                             }
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
@@ -355,92 +355,92 @@ namespace topsis3
                     #endregion
 
 
-                    // array18 is 1 when a pair's concordance index is at least Cj. array19 is 1
+                    // concordance_test is 1 when a pair's concordance index is at least Cj. discordance_test is 1
                     // only when its discordance index is below Dj, so an index equal to Dj gives
                     // 0. The diagonal markers are -93 and -92, and copies go to concordance_flags and discordance_flags.
-                    double[,] array18 = new double[x, x];
-                    double[,] array19 = new double[x, x];
+                    double[,] concordance_test = new double[x, x];
+                    double[,] discordance_test = new double[x, x];
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
-                            if (xxx != xx)
+                            if (other_alt != xx)
                             {
-                                if (array13[xx - 9, xxx - 9] >= Cj)
+                                if (concordance_index[xx - 9, other_alt - 9] >= Cj)
                                 {
-                                    array18[xx - 9, xxx - 9] = 1;
+                                    concordance_test[xx - 9, other_alt - 9] = 1;
                                 }
                                 else
                                 {
-                                    array18[xx - 9, xxx - 9] = 0;
+                                    concordance_test[xx - 9, other_alt - 9] = 0;
                                 }
 
-                                if (array17[xx - 9, xxx - 9] >= Dj)
+                                if (discordance_index[xx - 9, other_alt - 9] >= Dj)
                                 {
-                                    array19[xx - 9, xxx - 9] = 0;
+                                    discordance_test[xx - 9, other_alt - 9] = 0;
                                 }
                                 else
                                 {
-                                    array19[xx - 9, xxx - 9] = 1;
+                                    discordance_test[xx - 9, other_alt - 9] = 1;
                                 }
                             }
                             else
                             {
-                                array18[xx - 9, xxx - 9] = -93;
-                                array19[xx - 9, xxx - 9] = -92;
+                                concordance_test[xx - 9, other_alt - 9] = -93;
+                                discordance_test[xx - 9, other_alt - 9] = -92;
                             }
-                            concordance_flags[xx - 9, xxx - 9] = array18[xx - 9, xxx - 9];
-                            discordance_flags[xx - 9, xxx - 9] = array19[xx - 9, xxx - 9];
+                            concordance_flags[xx - 9, other_alt - 9] = concordance_test[xx - 9, other_alt - 9];
+                            discordance_flags[xx - 9, other_alt - 9] = discordance_test[xx - 9, other_alt - 9];
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
                     }
 
                     // A pair dominates only when both flags are 1, because their product is used.
-                    // array20 counts, per row, how many other alternatives that row dominates, and
+                    // row_counts holds, per row, how many other alternatives that row dominates, and
                     // the -91 diagonal is never counted; a row whose products are 1, 0 and 1
                     // scores 2. dominance_matrix keeps the product matrix.
-                    double[,] array21 = new double[x, x];
-                    double[] array20 = new double[x];
+                    double[,] dominance_product = new double[x, x];
+                    double[] row_counts = new double[x];
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
                         int number = 0;
-                        for (int xxx = 9; xxx <= x + 8; xxx++)
+                        for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
-                            if (xxx != xx)
+                            if (other_alt != xx)
                             {
-                                array21[xx - 9, xxx - 9] = array18[xx - 9, xxx - 9] * array19[xx - 9, xxx - 9];
-                                if (array21[xx - 9, xxx - 9] > 0)
+                                dominance_product[xx - 9, other_alt - 9] = concordance_test[xx - 9, other_alt - 9] * discordance_test[xx - 9, other_alt - 9];
+                                if (dominance_product[xx - 9, other_alt - 9] > 0)
                                 { number = number + 1; }
                             }
                             else
                             {
-                                array21[xx - 9, xxx - 9] = -91;
+                                dominance_product[xx - 9, other_alt - 9] = -91;
                             }
-                            dominance_matrix[xx - 9, xxx - 9] = array21[xx - 9, xxx - 9];
+                            dominance_matrix[xx - 9, other_alt - 9] = dominance_product[xx - 9, other_alt - 9];
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
-                        array20[xx - 9] = number;
+                        row_counts[xx - 9] = number;
                     }
-                    // dominance_counts keeps the scores on the form, while array8 is a working copy that the
+                    // dominance_counts keeps the scores on the form, while remaining is a working copy that the
                     // ranking below overwrites.
-                    double[] array8 = new double[x];
+                    double[] remaining = new double[x];
                     double[] array7 = new double[x];
 
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
-                        dominance_counts[xx - 9] = array20[xx - 9];
-                        array8[xx - 9] = array20[xx - 9];
+                        dominance_counts[xx - 9] = row_counts[xx - 9];
+                        remaining[xx - 9] = row_counts[xx - 9];
                     }
                     // Removes the ranking boxes from any earlier run, so the name lookups below
                     // find only the newly created boxes.
-                    for (int tt = 9; tt <= x + 8; tt++)
+                    for (int rank = 9; rank <= x + 8; rank++)
                     {
-                        TextBox tttt = this.Controls.Find("tbnnn" + tt, true).FirstOrDefault() as TextBox;
-                        panel2.Controls.Remove(tttt);
-                        tttt?.Dispose();
-                        TextBox tttt1 = this.Controls.Find("tbnr" + tt, true).FirstOrDefault() as TextBox;
-                        panel2.Controls.Remove(tttt1);
-                        tttt1?.Dispose();
+                        TextBox name_slot = this.Controls.Find("tbnnn" + rank, true).FirstOrDefault() as TextBox;
+                        panel2.Controls.Remove(name_slot);
+                        name_slot?.Dispose();
+                        TextBox score_slot = this.Controls.Find("tbnr" + rank, true).FirstOrDefault() as TextBox;
+                        panel2.Controls.Remove(score_slot);
+                        score_slot?.Dispose();
                     }
 
 
@@ -448,58 +448,58 @@ namespace topsis3
 
                     // One score box (tbnr, at Y 32) and one name box (tbnnn, at Y 7) are created
                     // per alternative, 80 px apart and starting 5 px left of the first weight box:
-                    // tt=9 gives X-5 and tt=10 gives X+75. Progress divides by x+9 here, so it
+                    // rank=9 gives X-5 and rank=10 gives X+75. Progress divides by x+9 here, so it
                     // stays below 100.
-                    for (int tt = 9; tt <= x + 8; tt++)
+                    for (int rank = 9; rank <= x + 8; rank++)
                     {
-                        TextBox tttt = new TextBox();
-                        tttt.Size = new Size(cell_width, 20);
-                        TextBox tttt2 = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
-                        tttt.Location = new Point((tttt2.Location.X) + (tt * 80) - 725, 32);
-                        tttt.BackColor = Color.GreenYellow;
-                        tttt.Name = "tbnr" + tt;
-                        tttt.TextAlign = HorizontalAlignment.Right;
-                        panel2.Controls.Add(tttt);
-                        progressBar1.Value = (tt * 100) / (x + 9);
+                        TextBox score_slot = new TextBox();
+                        score_slot.Size = new Size(cell_width, 20);
+                        TextBox first_weight = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
+                        score_slot.Location = new Point((first_weight.Location.X) + (rank * 80) - 725, 32);
+                        score_slot.BackColor = Color.GreenYellow;
+                        score_slot.Name = "tbnr" + rank;
+                        score_slot.TextAlign = HorizontalAlignment.Right;
+                        panel2.Controls.Add(score_slot);
+                        progressBar1.Value = (rank * 100) / (x + 9);
                     }
 
-                    for (int tt = 9; tt <= x + 8; tt++)
+                    for (int rank = 9; rank <= x + 8; rank++)
                     {
-                        TextBox tttt = new TextBox();
-                        tttt.Size = new Size(cell_width, 20);
-                        TextBox tttt2 = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
-                        tttt.Location = new Point((tttt2.Location.X) + (tt * 80) - 725, 7);
-                        tttt.BackColor = Color.Cornsilk;
-                        tttt.Name = "tbnnn" + tt;
-                        panel2.Controls.Add(tttt);
+                        TextBox name_slot = new TextBox();
+                        name_slot.Size = new Size(cell_width, 20);
+                        TextBox first_weight = this.Controls.Find("tbv9", true).FirstOrDefault() as TextBox;
+                        name_slot.Location = new Point((first_weight.Location.X) + (rank * 80) - 725, 7);
+                        name_slot.BackColor = Color.Cornsilk;
+                        name_slot.Name = "tbnnn" + rank;
+                        panel2.Controls.Add(name_slot);
                     }
                     panel1.AutoScroll = true;
 
                     // Fills the slots in descending order of score by repeated selection. Each
-                    // slot scans every entry of array8 with a strict <, starting from index 0. On
+                    // slot scans every entry of remaining with a strict <, starting from index 0. On
                     // the last scan step it writes the chosen alternative's name and score, then
                     // marks that entry with a large negative value so it is not picked again.
                     // Among equal scores the earlier index wins.
-                    for (int tt = 9; tt <= x + 8; tt++)
+                    for (int rank = 9; rank <= x + 8; rank++)
                     {
-                        double max = array8[0]; ;
-                        int nset = 9;
-                        for (int ttpl = 9; ttpl <= x + 8; ttpl++)
+                        double max = remaining[0]; ;
+                        int best = 9;
+                        for (int candidate = 9; candidate <= x + 8; candidate++)
                         {
-                            if (max < array8[ttpl - 9])
+                            if (max < remaining[candidate - 9])
                             {
-                                max = array8[ttpl - 9];
-                                nset = ttpl;
+                                max = remaining[candidate - 9];
+                                best = candidate;
                             }
 
-                            TextBox tttt3 = this.Controls.Find("tbnnn" + tt, true).FirstOrDefault() as TextBox;
-                            TextBox tttt2 = this.Controls.Find("tbnr" + tt, true).FirstOrDefault() as TextBox;
-                            TextBox tttt5 = this.Controls.Find("tbsoton" + nset, true).FirstOrDefault() as TextBox;
-                            if (ttpl == x + 8)
+                            TextBox name_slot = this.Controls.Find("tbnnn" + rank, true).FirstOrDefault() as TextBox;
+                            TextBox score_slot = this.Controls.Find("tbnr" + rank, true).FirstOrDefault() as TextBox;
+                            TextBox chosen_name = this.Controls.Find("tbsoton" + best, true).FirstOrDefault() as TextBox;
+                            if (candidate == x + 8)
                             {
-                                tttt3.Text = tttt5.Text;
-                                tttt2.Text = (array8[nset - 9]).ToString();
-                                array8[nset - 9] = -9999999999999;
+                                name_slot.Text = chosen_name.Text;
+                                score_slot.Text = (remaining[best - 9]).ToString();
+                                remaining[best - 9] = -9999999999999;
                             }
                         }
                     }
@@ -559,20 +559,20 @@ namespace topsis3
             #region حذف متن هایها
             for (int yy = 9; yy <= y + 8; yy++)
             {
-                CheckBox chhhk = this.Controls.Find("chk" + (yy - 8), true).FirstOrDefault() as CheckBox;
-                TextBox tttt = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
-                TextBox tttt2 = this.Controls.Find("tbsatr" + yy, true).FirstOrDefault() as TextBox;
-                panel1.Controls.Remove(chhhk);
-                chhhk?.Dispose();
-                panel1.Controls.Remove(tttt);
-                tttt?.Dispose();
-                panel1.Controls.Remove(tttt2);
-                tttt2?.Dispose();
+                CheckBox direction_box = this.Controls.Find("chk" + (yy - 8), true).FirstOrDefault() as CheckBox;
+                TextBox weight_box = this.Controls.Find("tbv" + yy, true).FirstOrDefault() as TextBox;
+                TextBox name_box = this.Controls.Find("tbsatr" + yy, true).FirstOrDefault() as TextBox;
+                panel1.Controls.Remove(direction_box);
+                direction_box?.Dispose();
+                panel1.Controls.Remove(weight_box);
+                weight_box?.Dispose();
+                panel1.Controls.Remove(name_box);
+                name_box?.Dispose();
                 for (int xx = 9; xx <= x + 8; xx++)
                 {
-                    TextBox tttt3 = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
-                    panel1.Controls.Remove(tttt3);
-                    tttt3?.Dispose();
+                    TextBox cell_box = this.Controls.Find("tb" + xx + "-" + yy, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(cell_box);
+                    cell_box?.Dispose();
                 }
                 progressBar1.Value = (yy * 100) / (y + 8);
             }
@@ -582,16 +582,16 @@ namespace topsis3
                 // calculation_done records.
                 if (calculation_done == true)
                 {
-                    TextBox tttt4 = this.Controls.Find("tbnnn" + xx, true).FirstOrDefault() as TextBox;
-                    TextBox tttt5 = this.Controls.Find("tbnr" + xx, true).FirstOrDefault() as TextBox;
-                    panel2.Controls.Remove(tttt4);
-                    tttt4?.Dispose();
-                    panel2.Controls.Remove(tttt5);
-                    tttt5?.Dispose();
+                    TextBox name_slot = this.Controls.Find("tbnnn" + xx, true).FirstOrDefault() as TextBox;
+                    TextBox score_slot = this.Controls.Find("tbnr" + xx, true).FirstOrDefault() as TextBox;
+                    panel2.Controls.Remove(name_slot);
+                    name_slot?.Dispose();
+                    panel2.Controls.Remove(score_slot);
+                    score_slot?.Dispose();
                 }
-                TextBox tttt = this.Controls.Find("tbsoton" + xx, true).FirstOrDefault() as TextBox;
-                panel1.Controls.Remove(tttt);
-                tttt?.Dispose();
+                TextBox name_box = this.Controls.Find("tbsoton" + xx, true).FirstOrDefault() as TextBox;
+                panel1.Controls.Remove(name_box);
+                name_box?.Dispose();
                 progressBar1.Value = (xx * 100) / (x + 8);
             }
             #endregion
@@ -638,30 +638,28 @@ namespace topsis3
                 textBox1.Text = ((x + 1)).ToString();
                 x = int.Parse(textBox1.Text);
                 int x1 = int.Parse(textBox1.Text) + 8;
-                TextBox new_text_box = new TextBox();
-                new_text_box.Size = new Size(cell_width, 20);
-                TextBox textbox2 = this.Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
-                new_text_box.Location = new Point((textbox2.Location.X), (textbox2.Location.Y) + 25);
-                new_text_box.BackColor = Color.Aqua;
-                new_text_box.Name = "tbsoton" + (x1);
-                new_text_box.Text = "گزینه" + (x1 - 8);
-                panel1.Controls.Add(new_text_box);
+                TextBox new_name = new TextBox();
+                new_name.Size = new Size(cell_width, 20);
+                TextBox prev_name = this.Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
+                new_name.Location = new Point((prev_name.Location.X), (prev_name.Location.Y) + 25);
+                new_name.BackColor = Color.Aqua;
+                new_name.Name = "tbsoton" + (x1);
+                new_name.Text = "گزینه" + (x1 - 8);
+                panel1.Controls.Add(new_name);
                 for (int yy = 9; yy <= y + 8; yy++)
                 {
-                    // y1 here is the new alternative's index, the same as x1. Each cell takes the
-                    // X of the cell above it and the Y of the new row, and shows the alternative's
-                    // number as default text, so the third alternative's cells show 3.
-                    int y1 = int.Parse(textBox1.Text) + 8;
-                    TextBox new_text_box1 = new TextBox();
-                    new_text_box1.Size = new Size(cell_width, 20);
-                    new_text_box1.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                    TextBox textbox3 = this.Controls.Find("tbsoton" + (y1 - 1), true).FirstOrDefault() as TextBox;
-                    TextBox textbox4 = this.Controls.Find("tb" + (y1 - 1) + "-" + yy, true).FirstOrDefault() as TextBox;
-                    new_text_box1.Location = new Point((textbox4.Location.X), (textbox3.Location.Y) + 25);
-                    new_text_box1.Name = "tb" + y1 + "-" + yy;
-                    new_text_box1.Text = (y1 - 8).ToString();  
-                    new_text_box1.RightToLeft = RightToLeft.No;
-                    panel1.Controls.Add(new_text_box1);
+                    // Each cell takes the X of the cell above it and the Y of the new row, and shows
+                    // the alternative's number as default text, so the third alternative's cells
+                    // show 3.
+                    TextBox new_cell = new TextBox();
+                    new_cell.Size = new Size(cell_width, 20);
+                    new_cell.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    TextBox cell_above = this.Controls.Find("tb" + (x1 - 1) + "-" + yy, true).FirstOrDefault() as TextBox;
+                    new_cell.Location = new Point((cell_above.Location.X), (prev_name.Location.Y) + 25);
+                    new_cell.Name = "tb" + x1 + "-" + yy;
+                    new_cell.Text = (x1 - 8).ToString();  
+                    new_cell.RightToLeft = RightToLeft.No;
+                    panel1.Controls.Add(new_cell);
                     progressBar1.Value = (yy * 100) / (y + 8);
                 }
             }
@@ -753,59 +751,57 @@ namespace topsis3
                 y = int.Parse(textBox2.Text);
                 progressBar1.Visible = true;
                 int y1 = int.Parse(textBox2.Text) + 8;
-                TextBox new_text_box = new TextBox();
-                new_text_box.Size = new Size(cell_width, 20);
-                TextBox textbox2 = this.Controls.Find("tbsatr" + (y1 - 1), true).FirstOrDefault() as TextBox;
+                TextBox new_name = new TextBox();
+                new_name.Size = new Size(cell_width, 20);
+                TextBox prev_name = this.Controls.Find("tbsatr" + (y1 - 1), true).FirstOrDefault() as TextBox;
                 // The criterion name box and the weight box are each placed 80 px right of the
                 // previous criterion's boxes, which must already exist.
-                new_text_box.Location = new Point((textbox2.Location.X)+80, (textbox2.Location.Y) );
-                new_text_box.BackColor = Color.Aqua;
-                new_text_box.Name = "tbsatr" + (y1);
-                new_text_box.Text = "معیار" + (y1 - 8);
-                panel1.Controls.Add(new_text_box);
+                new_name.Location = new Point((prev_name.Location.X)+80, (prev_name.Location.Y) );
+                new_name.BackColor = Color.Aqua;
+                new_name.Name = "tbsatr" + (y1);
+                new_name.Text = "معیار" + (y1 - 8);
+                panel1.Controls.Add(new_name);
                 
-                TextBox new_text_box2 = new TextBox();
-                new_text_box2.Size = new Size(cell_width, 20);
-                TextBox textbox4 = this.Controls.Find("tbv" + (y1 - 1), true).FirstOrDefault() as TextBox;
-                new_text_box2.Location = new Point((textbox4.Location.X) + 80, (textbox4.Location.Y));
-                new_text_box2.BackColor = Color.Azure;
-                new_text_box2.RightToLeft = RightToLeft.No;
-                new_text_box2.Name = "tbv" + (y1);
+                TextBox new_weight = new TextBox();
+                new_weight.Size = new Size(cell_width, 20);
+                TextBox prev_weight = this.Controls.Find("tbv" + (y1 - 1), true).FirstOrDefault() as TextBox;
+                new_weight.Location = new Point((prev_weight.Location.X) + 80, (prev_weight.Location.Y));
+                new_weight.BackColor = Color.Azure;
+                new_weight.RightToLeft = RightToLeft.No;
+                new_weight.Name = "tbv" + (y1);
                 // A new criterion starts with a weight of 0.11111, so it passes the weight check
                 // without editing.
-                new_text_box2.Text = "0.11111";
-                panel1.Controls.Add(new_text_box2);
+                new_weight.Text = "0.11111";
+                panel1.Controls.Add(new_weight);
 
 
 
                 for (int xx = 9; xx <= x + 8; xx++)
                 {
-                    // x1 here is the new criterion's index. Each cell is 80 px right of the
-                    // previous criterion's name and 45 px below it for the first alternative (xx=9
-                    // gives -5+2*25), then 25 px lower for each further alternative.
-                    int x1 = int.Parse(textBox2.Text) + 8;
-                    TextBox new_text_box1 = new TextBox();
-                    new_text_box1.Size = new Size(cell_width, 20);
-                    new_text_box1.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                    TextBox textbox3 = this.Controls.Find("tbsatr" + (x1 - 1), true).FirstOrDefault() as TextBox;
-                    new_text_box1.Location = new Point((textbox3.Location.X)+80, (textbox3.Location.Y) - 5 + (xx - 7) * 25);
+                    // Each cell is 80 px right of the previous criterion's name and 45 px below it
+                    // for the first alternative (xx=9 gives -5+2*25), then 25 px lower for each
+                    // further alternative.
+                    TextBox new_cell = new TextBox();
+                    new_cell.Size = new Size(cell_width, 20);
+                    new_cell.Font = new Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    new_cell.Location = new Point((prev_name.Location.X)+80, (prev_name.Location.Y) - 5 + (xx - 7) * 25);
 
-                    new_text_box1.Name = "tb" + xx + "-" + x1;
-                    new_text_box1.Text = (x1 - 8).ToString();
-                    new_text_box1.RightToLeft = RightToLeft.No;
-                    panel1.Controls.Add(new_text_box1);
+                    new_cell.Name = "tb" + xx + "-" + y1;
+                    new_cell.Text = (y1 - 8).ToString();
+                    new_cell.RightToLeft = RightToLeft.No;
+                    panel1.Controls.Add(new_cell);
                     progressBar1.Value = (xx * 100) / (x + 8);
                 }
 
                 // Checkboxes use 1-based criterion numbers, so the new one is chk{y1-8}, placed 80
                 // px right of chk{y1-9}. It starts unchecked, which makes the criterion concordant
                 // when the other alternative's value is at most the row's own.
-                CheckBox chk1 = new CheckBox();
-                CheckBox textbox3c = this.Controls.Find("chk" + (y1 - 9), true).FirstOrDefault() as CheckBox;
-                chk1.Location = new Point((textbox3c.Location.X) + 80, (textbox3c.Location.Y));
-                chk1.Name = "chk" + (y1 - 8);
-                chk1.CheckAlign = ContentAlignment.MiddleRight;
-                panel1.Controls.Add(chk1);
+                CheckBox new_direction = new CheckBox();
+                CheckBox prev_direction = this.Controls.Find("chk" + (y1 - 9), true).FirstOrDefault() as CheckBox;
+                new_direction.Location = new Point((prev_direction.Location.X) + 80, (prev_direction.Location.Y));
+                new_direction.Name = "chk" + (y1 - 8);
+                new_direction.CheckAlign = ContentAlignment.MiddleRight;
+                panel1.Controls.Add(new_direction);
             }
             progressBar1.Visible = false;
             textBox4.Text = "لطفا بعد از تکمیل ماتریس روی دکمه محاسبه کلیک نمایید.";
