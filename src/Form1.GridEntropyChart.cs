@@ -22,12 +22,12 @@ namespace topsis3
 
         private void جدیدToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult i = MessageBox.Show("آیا مطمئن هستید", "هشدار", MessageBoxButtons.YesNo);
-            if (i == DialogResult.Yes)
+            DialogResult dialog = MessageBox.Show("آیا مطمئن هستید", "هشدار", MessageBoxButtons.YesNo);
+            if (dialog == DialogResult.Yes)
             {
                 this.reset_matris();
             }
-            else if (i == DialogResult.No) { }
+            else if (dialog == DialogResult.No) { }
         }
 
         private void ماشینحسابToolStripMenuItem_Click(object sender, EventArgs e)
@@ -78,10 +78,10 @@ namespace topsis3
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DialogResult i = MessageBox.Show("آیا مطمئن هستید", "هشدار", MessageBoxButtons.YesNo);
-            if (i == DialogResult.Yes)
+            DialogResult dialog = MessageBox.Show("آیا مطمئن هستید", "هشدار", MessageBoxButtons.YesNo);
+            if (dialog == DialogResult.Yes)
             { }
-            else if (i == DialogResult.No)
+            else if (dialog == DialogResult.No)
             {
                 e.Cancel = true;
             }
@@ -103,13 +103,13 @@ namespace topsis3
                 {
                     // chk is looked up but not used.
                     CheckBox chk = Controls.Find("chk" + (h1 - 8), true).FirstOrDefault() as CheckBox;
-                    TextBox m2 = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
-                    TextBox p7 = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
-                    p7.Size = m2.Size = new Size(cell_width, 20);
+                    TextBox weight_box = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
+                    TextBox name_box = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
+                    name_box.Size = weight_box.Size = new Size(cell_width, 20);
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
-                        TextBox g2 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
-                        g2.Size = new Size(cell_width, 20);
+                        TextBox cell_box = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
+                        cell_box.Size = new Size(cell_width, 20);
                     }
                     progressBar1.Value = (h1 - 8) * 100 / (y + 8);
                 }
@@ -117,12 +117,12 @@ namespace topsis3
                 {
                     if (calculation_done)
                     {
-                        TextBox m7 = Controls.Find("tbnnn" + x1, true).FirstOrDefault() as TextBox;
-                        TextBox nm7 = Controls.Find("tbnr" + x1, true).FirstOrDefault() as TextBox;
-                        nm7.Size = m7.Size = new Size(cell_width, 20);
+                        TextBox name_slot = Controls.Find("tbnnn" + x1, true).FirstOrDefault() as TextBox;
+                        TextBox score_slot = Controls.Find("tbnr" + x1, true).FirstOrDefault() as TextBox;
+                        score_slot.Size = name_slot.Size = new Size(cell_width, 20);
                     }
-                    TextBox g = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
-                    g.Size = new Size(cell_width, 20);
+                    TextBox name_box = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
+                    name_box.Size = new Size(cell_width, 20);
                     progressBar1.Value = (x1 - 8) * 100 / (x + 8);
                 }
                 textBox3.Text = cell_width.ToString();
@@ -139,13 +139,13 @@ namespace topsis3
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
                     CheckBox chk = Controls.Find("chk" + (h1 - 8), true).FirstOrDefault() as CheckBox;
-                    TextBox m2 = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
-                    TextBox p7 = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
-                    p7.Size = m2.Size = new Size(cell_width, 20);
+                    TextBox weight_box = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
+                    TextBox name_box = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
+                    name_box.Size = weight_box.Size = new Size(cell_width, 20);
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
-                        TextBox g2 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
-                        g2.Size = new Size(cell_width, 20);
+                        TextBox cell_box = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
+                        cell_box.Size = new Size(cell_width, 20);
                     }
                     progressBar1.Value = (h1 - 8) * 100 / (y + 8);
                 }
@@ -153,12 +153,12 @@ namespace topsis3
                 {
                     if (calculation_done)
                     {
-                        TextBox m7 = Controls.Find("tbnnn" + x1, true).FirstOrDefault() as TextBox;
-                        TextBox nm7 = Controls.Find("tbnr" + x1, true).FirstOrDefault() as TextBox;
-                        nm7.Size = m7.Size = new Size(cell_width, 20);
+                        TextBox name_slot = Controls.Find("tbnnn" + x1, true).FirstOrDefault() as TextBox;
+                        TextBox score_slot = Controls.Find("tbnr" + x1, true).FirstOrDefault() as TextBox;
+                        score_slot.Size = name_slot.Size = new Size(cell_width, 20);
                     }
-                    TextBox g = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
-                    g.Size = new Size(cell_width, 20);
+                    TextBox name_box = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
+                    name_box.Size = new Size(cell_width, 20);
                     progressBar1.Value = (x1 - 8) * 100 / (x + 8);
                 }
                 textBox3.Text = cell_width.ToString();
@@ -191,9 +191,9 @@ namespace topsis3
             for (int x1 = 10; x1 <= x + 8; x1++)
             {
                 TextBox tb_name = new TextBox();
-                TextBox m8 = Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
+                TextBox prev_name = Controls.Find("tbsoton" + (x1 - 1), true).FirstOrDefault() as TextBox;
                 tb_name.Size = new Size(this.cell_width, 20);
-                tb_name.Location = new Point(m8.Location.X, (m8.Location.Y) + 25);
+                tb_name.Location = new Point(prev_name.Location.X, (prev_name.Location.Y) + 25);
                 tb_name.BackColor = System.Drawing.Color.Aqua;
                 tb_name.Name = "tbsoton" + x1;
                 tb_name.KeyDown += new KeyEventHandler(box_KeyDown);
@@ -208,11 +208,11 @@ namespace topsis3
             for (int h1 = 10; h1 <= y + 8; h1++)
             {
                 TextBox tb_name = new TextBox();
-                TextBox k1 = Controls.Find("tbsatr" + (h1 - 1), true).FirstOrDefault() as TextBox;
+                TextBox prev_name = Controls.Find("tbsatr" + (h1 - 1), true).FirstOrDefault() as TextBox;
                 tb_name.Size = new Size(this.cell_width, 20);
                 // Criterion names and their weights run horizontally, 80 pixels apart. Cell
                 // tb{col}-{row} sits in the same column as tbsatr{row}.
-                tb_name.Location = new Point(k1.Location.X + 80, k1.Location.Y);
+                tb_name.Location = new Point(prev_name.Location.X + 80, prev_name.Location.Y);
                 tb_name.BackColor = System.Drawing.Color.Aqua;
                 tb_name.Name = "tbsatr" + h1;
                 tb_name.KeyDown+=new KeyEventHandler(box_KeyDown);
@@ -225,17 +225,17 @@ namespace topsis3
             //وزن ها
             for (int h1 = 10; h1 <= y + 8; h1++)
             {
-                TextBox tb_name = new TextBox();
-                TextBox k = Controls.Find("tbv" + (h1 - 1), true).FirstOrDefault() as TextBox;
-                tb_name.Size = new Size(this.cell_width, 20);
-                tb_name.Location = new Point(k.Location.X + 80, k.Location.Y);
-                tb_name.BackColor = System.Drawing.Color.Azure;
-                tb_name.RightToLeft = RightToLeft.No;
-                tb_name.Name = "tbv" + h1;
-                tb_name.KeyDown += new KeyEventHandler(box_KeyDown);
+                TextBox tb_weight = new TextBox();
+                TextBox prev_weight = Controls.Find("tbv" + (h1 - 1), true).FirstOrDefault() as TextBox;
+                tb_weight.Size = new Size(this.cell_width, 20);
+                tb_weight.Location = new Point(prev_weight.Location.X + 80, prev_weight.Location.Y);
+                tb_weight.BackColor = System.Drawing.Color.Azure;
+                tb_weight.RightToLeft = RightToLeft.No;
+                tb_weight.Name = "tbv" + h1;
+                tb_weight.KeyDown += new KeyEventHandler(box_KeyDown);
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    this.panel1.Controls.Add(tb_name);
+                    this.panel1.Controls.Add(tb_weight);
                 }));
             }
             // Cells are built from row 10, with row 9 presumed to exist already. Cancellation is
@@ -250,11 +250,11 @@ namespace topsis3
                         return;
                     }
                     TextBox tb = new TextBox();
-                    TextBox k = Controls.Find("tb" + x1 + "-" + (h1 - 1), true).FirstOrDefault() as TextBox;
+                    TextBox prev_cell = Controls.Find("tb" + x1 + "-" + (h1 - 1), true).FirstOrDefault() as TextBox;
                     tb.Size = new Size(this.cell_width, 20);
                     tb.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Regular,
                                 GraphicsUnit.Point, ((byte)(0)));
-                    tb.Location = new Point(k.Location.X + 80, k.Location.Y);
+                    tb.Location = new Point(prev_cell.Location.X + 80, prev_cell.Location.Y);
                     tb.Name = "tb" + x1 + "-" + h1;
                     tb.KeyDown+=new KeyEventHandler(box_KeyDown);
                     tb.RightToLeft = RightToLeft.No;
@@ -293,16 +293,16 @@ namespace topsis3
             {
                 for (int x1 = 9; x1 <= y + 8; x1++)
                 {
-                    TextBox g = Controls.Find("tbsatr" + x1, true).FirstOrDefault() as TextBox;
-                    g.TabIndex = tabindex;
+                    TextBox criterion_name = Controls.Find("tbsatr" + x1, true).FirstOrDefault() as TextBox;
+                    criterion_name.TabIndex = tabindex;
                     tabindex++;
-                    TextBox g3 = Controls.Find("tbv" + x1, true).FirstOrDefault() as TextBox;
-                    g3.TabIndex = tabindex2;
+                    TextBox weight_box = Controls.Find("tbv" + x1, true).FirstOrDefault() as TextBox;
+                    weight_box.TabIndex = tabindex2;
                     tabindex2++;
                     for (int x2 = 9; x2 <= x + 8; x2++)
                     {
-                        TextBox g2 = Controls.Find("tbsoton" + x2, true).FirstOrDefault() as TextBox;
-                        g2.TabIndex = counter;
+                        TextBox alternative_name = Controls.Find("tbsoton" + x2, true).FirstOrDefault() as TextBox;
+                        alternative_name.TabIndex = counter;
                         counter++;
                     }
                 }
@@ -404,14 +404,14 @@ namespace topsis3
             // columns 9..x+8) so the cells can be restored after the weight calculation overwrites
             // them in place. Any non-numeric cell makes double.Parse throw before any cell is
             // changed.
-            double[] LNZ = new double[x * y];
+            double[] raw_values = new double[x * y];
             int q = 0;
             for (int i = 9; i <= y + 8; i++)
             {
                 for (int j = 9; j <= x + 8; j++)
                 {
                     TextBox tb = Controls.Find("tb" + j + "-" + i, true).FirstOrDefault() as TextBox;
-                    LNZ[q] =double.Parse( tb.Text);
+                    raw_values[q] =double.Parse( tb.Text);
                     q++;
                 }
             }
@@ -419,78 +419,78 @@ namespace topsis3
             {
                 for (int h1 = 9; h1 <= y  + 8; h1++)
                 {
-                    double sum470 = 0;
+                    double row_sum = 0;
                    
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
-                        TextBox c5 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
+                        TextBox cell_box = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
                         // A zero cell is replaced by a tiny positive value before summing, so the
                         // later p*ln(p) term stays finite; ln(0) would give negative infinity and
                         // 0*ln(0) gives NaN, which would spread into every weight.
-                        if (double.Parse(c5.Text) == 0)
+                        if (double.Parse(cell_box.Text) == 0)
                         {
                             
-                            c5.Text = "0.00000000001";
+                            cell_box.Text = "0.00000000001";
                         }
                         
                         // The sum is taken after the replacement, so a row of all zeros sums to x
                         // * 1e-11 rather than 0 and each share becomes 1/x instead of a division
                         // by zero.
-                        sum470 += double.Parse(c5.Text);
+                        row_sum += double.Parse(cell_box.Text);
                     }
                    
-                    double rr470 = 0;
+                    double row_share = 0;
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
-                        TextBox c5 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
+                        TextBox cell_box = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
                         // Each cell becomes its share of the criterion row total, so every row
                         // sums to 1. For example a row 2, 3, 5 becomes 0.2, 0.3, 0.5. The
                         // normalized values are written back into the same text boxes, and the
                         // entropy loop below reads them from there.
-                        rr470 = double.Parse(c5.Text) / sum470;
-                        c5.Text = rr470.ToString();
-                        c5.TextAlign = HorizontalAlignment.Left;
+                        row_share = double.Parse(cell_box.Text) / row_sum;
+                        cell_box.Text = row_share.ToString();
+                        cell_box.TextAlign = HorizontalAlignment.Left;
                     }
                 }
                 // اختصاص وزن با تکنیک انتروپی شانون
                 double[] weight = new double[y];
                 double k = 0;
-                double LNZ1 = 0;
-                double e = 0;
+                double p_abs = 0;
+                double diversification_sum = 0;
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
-                    double sum467 = 0;
+                    double sum_p_ln_p = 0;
                     // k = 1/ln(x) scales the entropy into the range 0..1 for x alternatives. With
                     // x = 1, ln(1) is 0 and k is infinity, so the weights turn into NaN or
                     // infinity.
                     k = 1 / (Math.Log(x));
                     for (int x1 = 9; x1 <= x + 8; x1++)
                     {
-                        TextBox c5 = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
-                        LNZ1 = double.Parse(c5.Text);
+                        TextBox cell_box = Controls.Find("tb" + x1 + "-" + h1, true).FirstOrDefault() as TextBox;
+                        p_abs = double.Parse(cell_box.Text);
 
                         // A negative input gives a negative share, and its absolute value is used
                         // so Math.Log does not return NaN. Mixed signs in one row can still yield
                         // shares above 1 in magnitude.
-                        if (LNZ1 < 0)
+                        if (p_abs < 0)
                         {
-                            LNZ1 = -1 * LNZ1;
+                            p_abs = -1 * p_abs;
                         }
-                        sum467 += LNZ1 * Math.Log(LNZ1);
+                        sum_p_ln_p += p_abs * Math.Log(p_abs);
                     }
-                    // qw is the entropy of the row, and 1 - qw is its degree of diversification. A
-                    // row with equal shares, such as 0.5, 0.5 with x = 2, gives qw = 1 and weight
+                    // row_entropy is the entropy of the row, and 1 - row_entropy is its degree of diversification. A
+                    // row with equal shares, such as 0.5, 0.5 with x = 2, gives row_entropy = 1 and weight
                     // 0, so that criterion adds nothing to the ranking.
-                    double qw = -k * sum467;
-                    weight[h1 - 9] = 1 - qw;
-                    e += weight[h1 - 9];
+                    double row_entropy = -k * sum_p_ln_p;
+                    weight[h1 - 9] = 1 - row_entropy;
+                    diversification_sum += weight[h1 - 9];
                 }
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
                     // Dividing by the total of all diversifications makes the weights sum to 1,
-                    // before rounding to 6 places. If every row is uniform, e is 0 and every
+                    // before rounding to 6 places. If every row is uniform, diversification_sum is 0 and every
                     // weight becomes NaN.
-                    weight[h1 - 9] = Math.Round(weight[h1 - 9] / e,6);
+                    weight[h1 - 9] = Math.Round(weight[h1 - 9] / diversification_sum,6);
                     TextBox tb = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
                     tb.Text = weight[h1 - 9].ToString();
                 }
@@ -498,13 +498,13 @@ namespace topsis3
                 // The raw values are restored from the snapshot so the grid again shows the
                 // decision matrix and not the normalized shares. The bounds come from textBox2 and
                 // textBox1, not from y and x, so these must describe the same dimensions or the
-                // indexing into LNZ goes wrong.
+                // indexing into raw_values goes wrong.
                 for (int i = 9; i <= int.Parse( textBox2.Text) + 8; i++)
                 {
                     for (int j = 9; j <= int.Parse(textBox1.Text) + 8; j++)
                     {
                         TextBox tb = Controls.Find("tb" + j + "-" + i, true).FirstOrDefault() as TextBox;
-                        tb.Text = LNZ[q].ToString();
+                        tb.Text = raw_values[q].ToString();
                         q++;
                     }
                 }
@@ -561,9 +561,9 @@ namespace topsis3
                     }
 
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(x.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -582,8 +582,8 @@ System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
             series1.IsVisibleInLegend = false;
             for (int x1 = 9; x1 <= x + 8; x1++)
             {
-                TextBox g = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
-                string data = g.Text;
+                TextBox name_box = Controls.Find("tbsoton" + x1, true).FirstOrDefault() as TextBox;
+                string data = name_box.Text;
                 // dominance_counts is indexed by alternative position (0..x-1), matching the order of the
                 // tbsoton boxes.
                 series1.Points.AddXY(data, dominance_counts[x1 - 9]);
@@ -604,12 +604,12 @@ System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
             series1.IsVisibleInLegend = false;
             for (int x1 = 9; x1 <= y + 8; x1++)
             {
-                TextBox t = Controls.Find("tbsatr" + x1, true).FirstOrDefault() as TextBox;
-                TextBox g = Controls.Find("tbv" + x1, true).FirstOrDefault() as TextBox;
-                string data = t.Text;
+                TextBox name_box = Controls.Find("tbsatr" + x1, true).FirstOrDefault() as TextBox;
+                TextBox weight_box = Controls.Find("tbv" + x1, true).FirstOrDefault() as TextBox;
+                string data = name_box.Text;
                 // The weight text is passed as the Y value, so it has to parse as a number for the
                 // chart to plot it.
-                series1.Points.AddXY(data, g.Text);
+                series1.Points.AddXY(data, weight_box.Text);
             }
             this.chart1.Series.Add(series1);
         }
@@ -646,8 +646,8 @@ System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
         {
             if (Properties.Settings.Default.tbs != "EL110")
             {
-                Form2 s2 = new Form2();
-                s2.ShowDialog();
+                Form2 f2 = new Form2();
+                f2.ShowDialog();
             }
             else
             {

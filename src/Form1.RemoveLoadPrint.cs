@@ -22,7 +22,7 @@ namespace topsis3
             { MessageBox.Show("!مقدار سطر کمتر نمی شود! ", "خطا"); }
             else
             {
-                // The count is lowered before the loop so that z1 below points at the row being
+                // The count is lowered before the loop so that last_index below points at the row being
                 // removed rather than one past it.
                 textBox1.Text = (x-1).ToString();
                 x = int.Parse(textBox1.Text);
@@ -33,21 +33,21 @@ namespace topsis3
                 for (Int32 i = 9; i <= (y+8); i++)
                 {
                     // Grid cells are named with indices offset by 9, so rows run from 9 to x+8.
-                    // After the decrement, z1 = new x + 9 is the old last row. For example, if x
-                    // was 5, rows were 9..13, x becomes 4 and z1 = 13, so row 13 is removed.
-                    Int32 z1 = (int.Parse(textBox1.Text))+9;
-                    var tb1 = Controls.Find("tb" + z1 + "-" + i, true).FirstOrDefault() as TextBox;
-                    panel1.Controls.Remove(tb1);
-                    tb1?.Dispose();
-                    var tb2 = Controls.Find("tbsoton" + z1, true).FirstOrDefault() as TextBox;
-                    panel1.Controls.Remove(tb2);
-                    tb2?.Dispose();
-                    var tb3 = Controls.Find("tbnr" + z1, true).FirstOrDefault() as TextBox;
-                    panel2.Controls.Remove(tb3);
-                    tb3?.Dispose();
-                    var tb4 = Controls.Find("tbnnn" + z1, true).FirstOrDefault() as TextBox;
-                    panel2.Controls.Remove(tb4);
-                    tb4?.Dispose();
+                    // After the decrement, last_index = new x + 9 is the old last row. For example, if x
+                    // was 5, rows were 9..13, x becomes 4 and last_index = 13, so row 13 is removed.
+                    Int32 last_index = (int.Parse(textBox1.Text))+9;
+                    var cell_box = Controls.Find("tb" + last_index + "-" + i, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(cell_box);
+                    cell_box?.Dispose();
+                    var name_box = Controls.Find("tbsoton" + last_index, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(name_box);
+                    name_box?.Dispose();
+                    var score_slot = Controls.Find("tbnr" + last_index, true).FirstOrDefault() as TextBox;
+                    panel2.Controls.Remove(score_slot);
+                    score_slot?.Dispose();
+                    var name_slot = Controls.Find("tbnnn" + last_index, true).FirstOrDefault() as TextBox;
+                    panel2.Controls.Remove(name_slot);
+                    name_slot?.Dispose();
                     // This reaches exactly 100 on the last column. For example, with y = 3, i runs
                     // 9..11, giving 81, 90 and 100.
                     progressBar1.Value = ((i * 100) / (y + 8));
@@ -70,28 +70,28 @@ namespace topsis3
             { MessageBox.Show("!مقدار ستون کمتر نمی شود! ", "خطا"); }
             else
             {
-                // Same pattern as removing a row. y is lowered first, so z1 = new y + 9 names the
+                // Same pattern as removing a row. y is lowered first, so last_index = new y + 9 names the
                 // old last column.
                 textBox2.Text = (y-1).ToString();
                 y = int.Parse(textBox2.Text);
                 progressBar1.Visible = true; 
                 for (Int32 i = 9; i <= (x + 8); i++)
                 {
-                    Int32 z1 = (int.Parse(textBox2.Text)) + 9;
-                    var tb1 = Controls.Find("tb" + i + "-" + z1, true).FirstOrDefault() as TextBox;
-                    panel1.Controls.Remove(tb1);
-                    tb1?.Dispose();
-                    var tb2 = Controls.Find("tbsatr" + z1, true).FirstOrDefault() as TextBox;
-                    panel1.Controls.Remove(tb2);
-                    tb2?.Dispose();
-                    var tb3 = Controls.Find("tbv" + z1, true).FirstOrDefault() as TextBox;
-                    panel1.Controls.Remove(tb3);
-                    tb3?.Dispose();
-                    // Checkboxes are numbered with an offset of 1, not 9. With new y = 3, z1 = 12
+                    Int32 last_index = (int.Parse(textBox2.Text)) + 9;
+                    var cell_box = Controls.Find("tb" + i + "-" + last_index, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(cell_box);
+                    cell_box?.Dispose();
+                    var name_box = Controls.Find("tbsatr" + last_index, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(name_box);
+                    name_box?.Dispose();
+                    var weight_box = Controls.Find("tbv" + last_index, true).FirstOrDefault() as TextBox;
+                    panel1.Controls.Remove(weight_box);
+                    weight_box?.Dispose();
+                    // Checkboxes are numbered with an offset of 1, not 9. With new y = 3, last_index = 12
                     // and this removes chk4.
-                    var tb4 = Controls.Find("chk" +(z1-8), true).FirstOrDefault() as CheckBox;
-                    panel1.Controls.Remove(tb4);
-                    tb4?.Dispose();
+                    var direction_box = Controls.Find("chk" +(last_index-8), true).FirstOrDefault() as CheckBox;
+                    panel1.Controls.Remove(direction_box);
+                    direction_box?.Dispose();
                     progressBar1.Value = ((i * 100) / (x + 8));
                 }
             }

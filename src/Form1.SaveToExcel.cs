@@ -31,14 +31,14 @@ namespace topsis3
                     topsis3.Properties.Settings.Default.Save();
                     // Creates the Excel application, as the other exports do. If creation
                     // fails, the exception goes to the catch below.
-                    Microsoft.Office.Interop.Excel.Application s = new Microsoft.Office.Interop.Excel.Application();
+                    Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
                     Microsoft.Office.Interop.Excel.Workbook
-                      Workbook = s.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
+                      workbook = excelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
                     Microsoft.Office.Interop.Excel.Worksheet
-                      Excel_Sheet = (Microsoft.Office.Interop.Excel.Worksheet)s.ActiveSheet;
+                      Excel_Sheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
                     // Making Excel visible here, before any cells are written, lets the user watch
                     // the sheet fill in.
-                    s.Visible = true;
+                    excelApp.Visible = true;
                     // row - column
                     Excel_Sheet.Cells[1, 1] = "تعداد گزینه ها";
                     Excel_Sheet.Cells[1, 2] = "تعداد شاخص ها";
@@ -70,8 +70,8 @@ namespace topsis3
                     {
                         // FirstOrDefault returns null when no control has that name, so the
                         // Checked access then throws and the catch reports it.
-                        System.Windows.Forms.CheckBox bn = (System.Windows.Forms.CheckBox)this.Controls.Find("chk" + (k - 8), true).FirstOrDefault();
-                        if (bn.Checked)
+                        System.Windows.Forms.CheckBox directionBox = (System.Windows.Forms.CheckBox)this.Controls.Find("chk" + (k - 8), true).FirstOrDefault();
+                        if (directionBox.Checked)
                         {
                             Excel_Sheet.Cells[8, k - 7] = "بله";
                         }
@@ -79,22 +79,22 @@ namespace topsis3
 
                         Excel_Sheet.Cells[8, k - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Beige);
 
-                        System.Windows.Forms.TextBox bnn = (System.Windows.Forms.TextBox)this.Controls.Find("tbv" + (k), true).FirstOrDefault();
-                        Excel_Sheet.Cells[7, k - 7] = bnn.Text;
+                        System.Windows.Forms.TextBox weightBox = (System.Windows.Forms.TextBox)this.Controls.Find("tbv" + (k), true).FirstOrDefault();
+                        Excel_Sheet.Cells[7, k - 7] = weightBox.Text;
                         Excel_Sheet.Cells[7, k - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Beige);
 
-                        System.Windows.Forms.TextBox bnnn = (System.Windows.Forms.TextBox)this.Controls.Find("tbsatr" + (k), true).FirstOrDefault();
+                        System.Windows.Forms.TextBox nameBox = (System.Windows.Forms.TextBox)this.Controls.Find("tbsatr" + (k), true).FirstOrDefault();
                         // Row 9 holds the criterion headers, which is why the matrix starts one
                         // row lower.
-                        Excel_Sheet.Cells[9, k - 7] = bnnn.Text;
+                        Excel_Sheet.Cells[9, k - 7] = nameBox.Text;
                         Excel_Sheet.Cells[9, k - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
 
                         for (int i = 9; i <= x + 8; i++)
                         {
                             // Text box tb{i}-{k} goes to row i + 1, column k - 7. For example,
                             // tb9-10 lands at row 10, column 3, just under the header row.
-                            System.Windows.Forms.TextBox QQQ = (System.Windows.Forms.TextBox)this.Controls.Find("tb" + i + "-" + (k), true).FirstOrDefault();
-                            Excel_Sheet.Cells[i + 1, k - 7] = QQQ.Text;
+                            System.Windows.Forms.TextBox cellBox = (System.Windows.Forms.TextBox)this.Controls.Find("tb" + i + "-" + (k), true).FirstOrDefault();
+                            Excel_Sheet.Cells[i + 1, k - 7] = cellBox.Text;
                             Excel_Sheet.Cells[i + 1, k - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Beige);
                         }
 
@@ -109,24 +109,24 @@ namespace topsis3
                         // 4 and 5 keep just their labels.
                         if (calculation_done)
                         {
-                            System.Windows.Forms.TextBox bnn = (System.Windows.Forms.TextBox)this.Controls.Find("tbnnn" + (k), true).FirstOrDefault();
-                            Excel_Sheet.Cells[4, k - 7] = bnn.Text;
+                            System.Windows.Forms.TextBox nameSlot = (System.Windows.Forms.TextBox)this.Controls.Find("tbnnn" + (k), true).FirstOrDefault();
+                            Excel_Sheet.Cells[4, k - 7] = nameSlot.Text;
                             Excel_Sheet.Cells[4, k - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
-                            System.Windows.Forms.TextBox QQQQ = (System.Windows.Forms.TextBox)this.Controls.Find("tbnr" + (k), true).FirstOrDefault();
-                            Excel_Sheet.Cells[5, k - 7] = QQQQ.Text;
+                            System.Windows.Forms.TextBox scoreSlot = (System.Windows.Forms.TextBox)this.Controls.Find("tbnr" + (k), true).FirstOrDefault();
+                            Excel_Sheet.Cells[5, k - 7] = scoreSlot.Text;
                             Excel_Sheet.Cells[5, k - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.GreenYellow);
                         }
-                        System.Windows.Forms.TextBox bnnn = (System.Windows.Forms.TextBox)this.Controls.Find("tbsoton" + (k), true).FirstOrDefault();
-                        Excel_Sheet.Cells[k + 1, 1] = bnnn.Text;
+                        System.Windows.Forms.TextBox nameBox = (System.Windows.Forms.TextBox)this.Controls.Find("tbsoton" + (k), true).FirstOrDefault();
+                        Excel_Sheet.Cells[k + 1, 1] = nameBox.Text;
                         Excel_Sheet.Cells[k + 1, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
                     }
 
                 }
-                catch (System.Exception tmmm)
+                catch (System.Exception exception)
                 {
                     // Two messages are shown in turn: the exception text first, then a fixed note
                     // about Excel.
-                    System.Windows.Forms.MessageBox.Show("پیغام خطا: " + tmmm.Message);
+                    System.Windows.Forms.MessageBox.Show("پیغام خطا: " + exception.Message);
                     System.Windows.Forms.MessageBox.Show("نرم افزار اکسل برای اجرای درست حتما باید به صورت کامل فعال باشد و خطای سریال یا اتمام مدت استفاده ندهد");
                 }
             }
