@@ -59,10 +59,10 @@ namespace topsis3
                     // columns 2..4.
                     for (int i = 9;i <= x + 8;i++) {
                       
-                        // If a box with this name is missing, cb is null, and reading Text throws
+                        // If a box with this name is missing, nameBox is null, and reading Text throws
                         // into the catch below.
-                        var cb = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        oSheet.Cells[1, (i - 7)] = cb.Text;
+                        var nameBox = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                        oSheet.Cells[1, (i - 7)] = nameBox.Text;
                         oSheet.Cells[1, i - 7].Interior.Color =
                       System.Drawing.ColorTranslator.ToOle(Color.Aqua);
                         var cb2 = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
@@ -125,8 +125,8 @@ namespace topsis3
                      System.Drawing.ColorTranslator.ToOle(Color.Yellow);
                     for (int i = 9;i <= x + 8;i++) {
                       
-                        var cb = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        oSheet.Cells[1, (i - 7)] = cb.Text;
+                        var nameBox = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                        oSheet.Cells[1, (i - 7)] = nameBox.Text;
                         oSheet.Cells[1, i - 7].Interior.Color =
                       System.Drawing.ColorTranslator.ToOle(Color.Aqua);
                         var cb2 = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;

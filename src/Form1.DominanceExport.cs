@@ -37,52 +37,52 @@ namespace topsis3
                 Properties.Settings.Default.t_int_save = Properties.Settings.Default.t_int_save + 1;
                 Properties.Settings.Default.Save();
 
-                Excel.Application xlApp2 = new Excel.Application();
-                Excel.Workbook xlWorkBook2 = xlApp2.Workbooks.Add(Excel.XlSheetType.xlWorksheet);
-                Excel.Worksheet xlWorkSheet2 = (Excel.Worksheet)xlApp2.ActiveSheet;
+                Excel.Application xlApp = new Excel.Application();
+                Excel.Workbook xlWorkBook = xlApp.Workbooks.Add(Excel.XlSheetType.xlWorksheet);
+                Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlApp.ActiveSheet;
 
-                xlApp2.Visible = true;
+                xlApp.Visible = true;
 
-                xlWorkSheet2.Cells[1, 1] = "چیرگی نهایی";
-                xlWorkSheet2.Cells[1, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Yellow);
+                xlWorkSheet.Cells[1, 1] = "چیرگی نهایی";
+                xlWorkSheet.Cells[1, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Yellow);
 
                 // Box numbers 9 to x+8 map to sheet positions 2 to x+1 (kj-7) and to dominance_matrix indices
                 // 0 to x-1 (kj-9). For example, with x=3, kj=9 gives sheet position 2 and dominance_matrix
                 // index 0.
                 for (int kj = 9; kj <= x + 8; kj++)
                 {
-                    TextBox t = Controls.Find("tbsoton" + kj, true).FirstOrDefault() as TextBox;
-                    xlWorkSheet2.Cells[1,kj-7] = t.Text;
-                    xlWorkSheet2.Cells[1, kj-7].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Aqua);
+                    TextBox nameBox = Controls.Find("tbsoton" + kj, true).FirstOrDefault() as TextBox;
+                    xlWorkSheet.Cells[1,kj-7] = nameBox.Text;
+                    xlWorkSheet.Cells[1, kj-7].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Aqua);
 
                     // The same box labels both column kj-7 and row kj-7, so row and column headers
                     // line up.
                     TextBox t2 = Controls.Find("tbsoton" + kj, true).FirstOrDefault() as TextBox;
-                    xlWorkSheet2.Cells[kj-7, 1] = t2.Text;
-                    xlWorkSheet2.Cells[kj-7, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Aqua);
+                    xlWorkSheet.Cells[kj-7, 1] = t2.Text;
+                    xlWorkSheet.Cells[kj-7, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Aqua);
 
                     for (int ki = 9; ki <= x + 8; ki++)
                     {
 
                         if (ki == kj)
                         {
-                            xlWorkSheet2.Cells[ki-7, kj-7] = "-";
+                            xlWorkSheet.Cells[ki-7, kj-7] = "-";
                         }
                         else
                         {
                             // ki picks the sheet row and the first dominance_matrix index, and kj picks the
                             // column and the second index.
-                            xlWorkSheet2.Cells[ki-7,kj-7] = dominance_matrix[ki-9,kj-9].ToString();
+                            xlWorkSheet.Cells[ki-7,kj-7] = dominance_matrix[ki-9,kj-9].ToString();
                         }
-                        xlWorkSheet2.Cells[ki - 7, kj - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Beige);
+                        xlWorkSheet.Cells[ki - 7, kj - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Beige);
                     }
                 }
             }
-            catch (Exception e4)
+            catch (Exception ex)
             {
                 // Catches every failure, including Excel failing to start, and adds a second box
                 // saying Excel must be fully activated.
-                MessageBox.Show("پیغام خطا: " + e4.Message);
+                MessageBox.Show("پیغام خطا: " + ex.Message);
                 MessageBox.Show("نرم افزار اکسل برای اجرای درست حتما باید به صورت کامل فعال باشد و خطای سریال یا اتمام مدت استفاده ندهد");
             }
         }

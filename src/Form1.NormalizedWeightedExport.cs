@@ -45,40 +45,40 @@ namespace topsis3
                     worksheet.Cells[1, 1] = "ماتریس نرمال شده";
                     worksheet.Cells[1, 1].Interior.Color = ColorTranslator.ToOle(Color.Yellow);
 
-                    int temp = 0;
+                    int valueIndex = 0;
                     // Textbox suffixes start at 9 and cells at column 2, hence i - 7. For y = 4, i
                     // runs 9..12 and fills columns 2..5, leaving column 1 for row labels.
                     for (int i = 9; i <= y + 8; i++)
                     {
-                        // Find searches nested containers. If the textbox is missing, tb13 is null
+                        // Find searches nested containers. If the textbox is missing, criterionBox is null
                         // and the next line throws, which lands in the catch below.
-                        var tb13 = this.Controls.Find("tbsatr" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                        var criterionBox = this.Controls.Find("tbsatr" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
 
-                        worksheet.Cells[1, i - 7] = tb13.Text;
+                        worksheet.Cells[1, i - 7] = criterionBox.Text;
                         worksheet.Cells[1, i - 7].Interior.Color = ColorTranslator.ToOle(Color.Aqua);
 
                         for (int j = 9; j <= x + 8; j++)
                         {
                             // Consumes normalized_values column by column: the inner loop walks the x rows
-                            // of one column before i moves on, so temp = (i - 9) * x + (j - 9).
+                            // of one column before i moves on, so valueIndex = (i - 9) * x + (j - 9).
                             // With x = 3, the cell for i = 10, j = 9 reads normalized_values[3]. The array
                             // must be stored in that order and hold at least x * y values.
-                            worksheet.Cells[j - 7, i - 7] = normalized_values[temp].ToString();
+                            worksheet.Cells[j - 7, i - 7] = normalized_values[valueIndex].ToString();
                             worksheet.Cells[j - 7, i - 7].Interior.Color = ColorTranslator.ToOle(Color.Beige);
-                            temp++;
+                            valueIndex++;
 
-                            var tb13s = this.Controls.Find("tbsoton" + j, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                            var alternativeBox = this.Controls.Find("tbsoton" + j, true).FirstOrDefault() as System.Windows.Forms.TextBox;
                             // Row labels are rewritten once per column. The result is the same
                             // each time, but every write is another interop call.
-                            worksheet.Cells[j - 7, 1] = tb13s.Text;
+                            worksheet.Cells[j - 7, 1] = alternativeBox.Text;
                             worksheet.Cells[j - 7, 1].Interior.Color = ColorTranslator.ToOle(Color.Aqua);
                         }
 
                     }
                 }
-                catch (Exception d)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("پیغام خطا: " + d.Message);
+                    MessageBox.Show("پیغام خطا: " + ex.Message);
                     // Shown for any failure, including ones unrelated to Excel, such as a missing
                     // textbox.
                     MessageBox.Show("نرم افزار اکسل برای اجرای درست حتما باید به صورت کامل فعال باشد و خطای سریال یا اتمام مدت استفاده ندهد");
@@ -114,32 +114,32 @@ namespace topsis3
                     worksheet.Cells[1, 1] = "ماتریس وزین";
                     worksheet.Cells[1, 1].Interior.Color = ColorTranslator.ToOle(Color.Yellow);
 
-                    int temp = 0;
+                    int valueIndex = 0;
                     for (int i = 9; i <= y + 8; i++)
                     {
-                        var tb13 = this.Controls.Find("tbsatr" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                        var criterionBox = this.Controls.Find("tbsatr" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
 
-                        worksheet.Cells[1, i - 7] = tb13.Text;
+                        worksheet.Cells[1, i - 7] = criterionBox.Text;
                         worksheet.Cells[1, i - 7].Interior.Color = ColorTranslator.ToOle(Color.Aqua);
 
                         for (int j = 9; j <= x + 8; j++)
                         {
                             // Same layout as the normalized export, read from weighted_values instead.
-                            worksheet.Cells[j - 7, i - 7] = weighted_values[temp].ToString();
+                            worksheet.Cells[j - 7, i - 7] = weighted_values[valueIndex].ToString();
                             worksheet.Cells[j - 7, i - 7].Interior.Color = ColorTranslator.ToOle(Color.Beige);
-                            temp++;
+                            valueIndex++;
 
-                            var tb13s = this.Controls.Find("tbsoton" + j, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                            worksheet.Cells[j - 7, 1] = tb13s.Text;
+                            var alternativeBox = this.Controls.Find("tbsoton" + j, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                            worksheet.Cells[j - 7, 1] = alternativeBox.Text;
                             worksheet.Cells[j - 7, 1].Interior.Color = ColorTranslator.ToOle(Color.Aqua);
                         }
 
                     }
 
                 }
-                catch (Exception d)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("پیغام خطا: " + d.Message);
+                    MessageBox.Show("پیغام خطا: " + ex.Message);
                     MessageBox.Show("نرم افزار اکسل برای اجرای درست حتما باید به صورت کامل فعال باشد و خطای سریال یا اتمام مدت استفاده ندهد");
                 }
 

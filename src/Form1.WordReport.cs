@@ -48,7 +48,7 @@ namespace topsis3
                     Document aDoc;
                     aDoc = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
                 
-                    Microsoft.Office.Interop.Word.Paragraph mPara1;
+                    Microsoft.Office.Interop.Word.Paragraph stepHeading;
                     
 
                     Microsoft.Office.Interop.Word.Paragraph mNormalParagraph;
@@ -72,15 +72,15 @@ namespace topsis3
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
-                    Microsoft.Office.Interop.Word.Table miiTable1;
+                    Microsoft.Office.Interop.Word.Table wordTable;
                     // This table is x + 3 rows by y + 1 columns. Row 1 holds the criterion names
                     // and rows 2 to x + 1 hold one alternative each. Row x + 2 holds the criterion
                     // type and row x + 3 the weight. Column 1 holds the labels. For example, with
                     // x = 3 and y = 2 it is a 6 by 3 table.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 3, y + 1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس"; 
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 3, y + 1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس"; 
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
                     // Form controls are numbered from 9, so control index l maps to Word column l
                     // - 7. For example, l = 9 is column 2 and l = 10 is column 3. Column 1 stays
                     // free for the row labels. If y is 0, the body never runs, so the progress
@@ -92,7 +92,7 @@ namespace topsis3
                         // controls tbsatr9 to tbsatr(y + 8) to exist. A missing one gives null and
                         // fails on the next line.
                         System.Windows.Forms.TextBox atr = this.Controls.Find("tbsatr" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l-7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l-7);
                         c1.Range.Text = atr.Text;
                         c1.Range.Font.Bold=1;
                         c1.Range.Font.Name = "verdana";
@@ -105,46 +105,46 @@ namespace topsis3
                         // 3.
                         for (int b = 9; b < x + 8 + 1; b++)
                     {
-                        System.Windows.Forms.TextBox val1 = this.Controls.Find("tb" + b +"-"+l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(b - 7, l - 7);
-                        c2.Range.Text = val1.Text;
+                        System.Windows.Forms.TextBox cellBox = this.Controls.Find("tb" + b +"-"+l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                        Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(b - 7, l - 7);
+                        valueCell.Range.Text = cellBox.Text;
                     }
                         // The label cells for rows x + 2 and x + 3 are rewritten on every pass of
                         // the outer loop. The result is the same as writing them once.
-                        Microsoft.Office.Interop.Word.Cell c4 = miiTable1.Cell(x + 2, 1);
-                        c4.Range.Text = "نوع شاخص";
-                        c4.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
-                        c4.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
-                        c4.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                        Microsoft.Office.Interop.Word.Cell c5 = miiTable1.Cell(x + 3, 1);
-                        c5.Range.Text = "وزن شاخص";
-                        c5.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
-                        c5.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
-                        c5.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                        Microsoft.Office.Interop.Word.Cell typeLabel = wordTable.Cell(x + 2, 1);
+                        typeLabel.Range.Text = "نوع شاخص";
+                        typeLabel.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
+                        typeLabel.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
+                        typeLabel.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                        Microsoft.Office.Interop.Word.Cell weightLabel = wordTable.Cell(x + 3, 1);
+                        weightLabel.Range.Text = "وزن شاخص";
+                        weightLabel.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
+                        weightLabel.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
+                        weightLabel.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         // The checkboxes are numbered from 1, not 9, so the offset here is l - 8.
                         // For example, l = 9 reads chk1.
                         System.Windows.Forms.CheckBox chk = this.Controls.Find("chk" + (l - 8), true).FirstOrDefault() as System.Windows.Forms.CheckBox;
-                        Microsoft.Office.Interop.Word.Cell c42 = miiTable1.Cell(x + 2, l - 7);
+                        Microsoft.Office.Interop.Word.Cell typeCell = wordTable.Cell(x + 2, l - 7);
                         // A checked box marks the criterion as negative. An unchecked box shows it
                         // as positive.
                         if (chk.Checked == true)
                         {
-                            c42.Range.Text = "منفی";
+                            typeCell.Range.Text = "منفی";
 
                         }
                         else
                         {
-                            c42.Range.Text = "مثبت";
+                            typeCell.Range.Text = "مثبت";
                         }
-                        c42.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
-                        c42.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
-                        c42.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                        System.Windows.Forms.TextBox val2 = this.Controls.Find("tbv" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c3 = miiTable1.Cell(x + 3, l - 7);
-                        c3.Range.Text = val2.Text;
-                        c3.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
-                        c3.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
-                        c3.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                        typeCell.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
+                        typeCell.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
+                        typeCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                        System.Windows.Forms.TextBox weightBox = this.Controls.Find("tbv" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
+                        Microsoft.Office.Interop.Word.Cell weightCell = wordTable.Cell(x + 3, l - 7);
+                        weightCell.Range.Text = weightBox.Text;
+                        weightCell.Shading.BackgroundPatternColor = WdColor.wdColorGray10;
+                        weightCell.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
+                        weightCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         
                         // Integer percentage of criteria written so far. It reaches exactly 100 on
                         // the last pass, because (y + 8 - 8) * 100 / y = 100. It never exceeds the
@@ -157,7 +157,7 @@ namespace topsis3
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -173,32 +173,32 @@ namespace topsis3
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
                     mNormalParagraph.Range.InsertParagraphAfter();
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading12 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading12);
-                    mPara1.Range.Text = "گام دوم : نرمالسازی یا بی مقیاس کردن ماتریس";
-                     mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading12);
+                    stepHeading.Range.Text = "گام دوم : نرمالسازی یا بی مقیاس کردن ماتریس";
+                     stepHeading.Range.InsertParagraphAfter();
                      mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
                      // The normalised table has no type or weight rows. It has x + 1 rows, one
                      // header row plus one row per alternative, and y + 1 columns.
-                     miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, y + 1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس بی مقیاس"; 
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                     wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, y + 1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس بی مقیاس"; 
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
 
                     // This is a running index into normalized_values, which is laid out criterion by
                     // criterion. Index (l - 9) * x + (b - 9) holds criterion l and alternative b.
                     // For example, with x = 3, the first alternative of the second criterion is
                     // index 3. normalized_values must hold at least x * y values.
-                    int whilekey3 = 0;
+                    int normalizedIndex = 0;
                     for (int l = 9; l <y+8+1 ; l++)
                     {
 
                         System.Windows.Forms.TextBox atr = this.Controls.Find("tbsatr" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l - 7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l - 7);
                         c1.Range.Text = atr.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -208,12 +208,12 @@ namespace topsis3
                         c1.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         for (int b = 9; b < x + 8 + 1; b++)
                     {
-                        Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(b - 7, l - 7);
+                        Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(b - 7, l - 7);
                         // The values are written with default ToString formatting, so the Word
                         // table shows the same digits as that conversion.
-                        c2.Range.Text = normalized_values[whilekey3].ToString();
-                        c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                        whilekey3++;
+                        valueCell.Range.Text = normalized_values[normalizedIndex].ToString();
+                        valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                        normalizedIndex++;
                     }
                         // Progress restarts from low values for each step. The bar shows progress
                         // within the current table, not the whole export.
@@ -222,7 +222,7 @@ namespace topsis3
                     for (int b = 9; b < x + 8 + 1; b++)
                     {
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + b, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(b - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(b - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -236,30 +236,30 @@ namespace topsis3
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
 
 
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading13 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading13);
-                    mPara1.Range.Text = "گام سوم : وزن دهی به ماتریس نرمال شده";
-                    mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading13);
+                    stepHeading.Range.Text = "گام سوم : وزن دهی به ماتریس نرمال شده";
+                    stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
                     // This has the same layout as the normalised table. Only the source array
                     // changes.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range,x+1, y + 1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس وزین";
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range,x+1, y + 1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس وزین";
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
                     // Like the index above, this walks weighted_values in criterion-major order, so the
                     // array needs at least x * y entries in that order.
-                    int whilekey1 = 0;
+                    int weightedIndex = 0;
                     for (int l = 9; l < y + 8 + 1; l++)
                     {
 
                         System.Windows.Forms.TextBox atr = this.Controls.Find("tbsatr" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l - 7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l - 7);
                         c1.Range.Text = atr.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -269,17 +269,17 @@ namespace topsis3
                         c1.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
-                            Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(b - 7, l - 7);
-                            c2.Range.Text = weighted_values[whilekey1].ToString();
-                            c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                            whilekey1++;
+                            Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(b - 7, l - 7);
+                            valueCell.Range.Text = weighted_values[weightedIndex].ToString();
+                            valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            weightedIndex++;
                         }
                         progressBar1.Value = (l - 8) * 100 / y;
                     }
                     for (int b = 9; b < x + 8 + 1; b++)
                     {
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + b, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(b - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(b - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -295,12 +295,12 @@ namespace topsis3
 
 
 
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading14 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading14);
-                    mPara1.Range.Text = "گام چهارم : تشکیل مجموعه هماهنگی";
-                    mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading14);
+                    stepHeading.Range.Text = "گام چهارم : تشکیل مجموعه هماهنگی";
+                    stepHeading.Range.InsertParagraphAfter();
 
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
@@ -308,18 +308,18 @@ namespace topsis3
                     // The concordance table is square, x + 1 by x + 1. Alternatives label both the
                     // rows and the columns, because each cell compares one alternative with
                     // another.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس هماهنگی"; 
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس هماهنگی"; 
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
                     // This loop fills the row labels in column 1. The next loop fills the same
                     // names as column headers in row 1.
                     for (int l = 9; l <x+8+1 ; l++)
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -336,7 +336,7 @@ namespace topsis3
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell( 1, l-7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell( 1, l-7);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -354,19 +354,19 @@ namespace topsis3
                     {
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
-                            Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(i - 7,b-7);
+                            Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(i - 7,b-7);
                             // An alternative is not compared with itself. The diagonal shows "-",
                             // and concordance_matrix[k, k] is never read, whatever it holds.
                             if(i == b)
                             {
-                                c2.Range.Text = "-";
+                                valueCell.Range.Text = "-";
                             }
                             else
                             {
-                                c2.Range.Text = concordance_matrix[i-9,b-9].ToString();
+                                valueCell.Range.Text = concordance_matrix[i-9,b-9].ToString();
                             }
                             
-                            c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         }
                     }
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
@@ -374,28 +374,28 @@ namespace topsis3
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
 
 
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading15 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading15);
-                    mPara1.Range.Text = "گام پنجم : تشکیل مجموعه ناهماهنگی";
-                    mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading15);
+                    stepHeading.Range.Text = "گام پنجم : تشکیل مجموعه ناهماهنگی";
+                    stepHeading.Range.InsertParagraphAfter();
 
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
                     // This is the same square layout as the concordance table, read from discordance_matrix with
                     // the same [row, column] meaning and the diagonal skipped.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس ناهماهنگی";
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس ناهماهنگی";
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
                     for (int l = 9; l < x + 8 + 1; l++)
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -410,7 +410,7 @@ namespace topsis3
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l - 7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l - 7);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -427,17 +427,17 @@ namespace topsis3
                     {
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
-                            Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(i - 7, b - 7);
+                            Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(i - 7, b - 7);
                             if (i == b)
                             {
-                                c2.Range.Text = "-";
+                                valueCell.Range.Text = "-";
                             }
                             else
                             {
-                                c2.Range.Text = discordance_matrix[i-9,b-9].ToString();
+                                valueCell.Range.Text = discordance_matrix[i-9,b-9].ToString();
                             }
 
-                            c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         }
                     }
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
@@ -445,28 +445,28 @@ namespace topsis3
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
 
 
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading16 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading16);
-                    mPara1.Range.Text = "گام ششم : تشکیل ماتریس بولینی هماهنگی";
-                    mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading16);
+                    stepHeading.Range.Text = "گام ششم : تشکیل ماتریس بولینی هماهنگی";
+                    stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
                     // The boolean concordance matrix uses the same square layout, with values from
                     // concordance_flags.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range,x+1, x+1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس بولینی هماهنگی"; 
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range,x+1, x+1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس بولینی هماهنگی"; 
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
 
                     for (int l = 9; l < x + 8 + 1; l++)
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -481,7 +481,7 @@ namespace topsis3
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l - 7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l - 7);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -498,45 +498,45 @@ namespace topsis3
                     {
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
-                            Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(i - 7, b - 7);
+                            Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(i - 7, b - 7);
                             if (i == b)
                             {
-                                c2.Range.Text = "-";
+                                valueCell.Range.Text = "-";
                             }
                             else
                             {
-                                c2.Range.Text = concordance_flags[i - 9, b - 9].ToString();
+                                valueCell.Range.Text = concordance_flags[i - 9, b - 9].ToString();
                             }
 
-                            c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         }
                     }
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
                     mNormalParagraph.Range.InsertParagraphAfter();
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
 
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading17 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading17);
-                    mPara1.Range.Text = "گام هفتم : تشکیل ماتریس بولینی ناهماهنگی";
-                    mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading17);
+                    stepHeading.Range.Text = "گام هفتم : تشکیل ماتریس بولینی ناهماهنگی";
+                    stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
                     // The boolean discordance matrix uses the same square layout, with values from
                     // discordance_flags.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1,x+1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس بولینی ناهماهنگی"; 
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 1,x+1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس بولینی ناهماهنگی"; 
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
 
                     for (int l = 9; l < x + 8 + 1; l++)
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -551,7 +551,7 @@ namespace topsis3
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l - 7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l - 7);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -566,17 +566,17 @@ namespace topsis3
                     {
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
-                            Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(i - 7, b - 7);
+                            Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(i - 7, b - 7);
                             if (i == b)
                             {
-                                c2.Range.Text = "-";
+                                valueCell.Range.Text = "-";
                             }
                             else
                             {
-                                c2.Range.Text = discordance_flags[i - 9, b - 9].ToString();
+                                valueCell.Range.Text = discordance_flags[i - 9, b - 9].ToString();
                             }
 
-                            c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         }
                     }
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
@@ -585,28 +585,28 @@ namespace topsis3
 
 
 
-                    mPara1 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
                     object styleHeading18 = "Heading 1";
-                    mPara1.Range.set_Style(ref styleHeading18);
-                    mPara1.Range.Text = "گام هشتم : تشکیل ماتریس چیرگی نهایی";
-                    mPara1.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading18);
+                    stepHeading.Range.Text = "گام هشتم : تشکیل ماتریس چیرگی نهایی";
+                    stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
 
                     // The final dominance matrix uses the same square layout, with values from
                     // dominance_matrix and the diagonal shown as "-".
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "ماتریس چیرگی"; 
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, x + 1, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "ماتریس چیرگی"; 
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
 
                     for (int l = 9; l < x + 8 + 1; l++)
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -621,7 +621,7 @@ namespace topsis3
                     {
 
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbsoton" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(1, l - 7);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(1, l - 7);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -636,17 +636,17 @@ namespace topsis3
                     {
                         for (int b = 9; b < x + 8 + 1; b++)
                         {
-                            Microsoft.Office.Interop.Word.Cell c2 = miiTable1.Cell(i - 7, b - 7);
+                            Microsoft.Office.Interop.Word.Cell valueCell = wordTable.Cell(i - 7, b - 7);
                             if (i == b)
                             {
-                                c2.Range.Text = "-";
+                                valueCell.Range.Text = "-";
                             }
                             else
                             {
-                                c2.Range.Text = dominance_matrix[i - 9, b - 9].ToString();
+                                valueCell.Range.Text = dominance_matrix[i - 9, b - 9].ToString();
                             }
 
-                            c2.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            valueCell.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         }
                     }
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
@@ -654,12 +654,11 @@ namespace topsis3
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
 
 
-                    Microsoft.Office.Interop.Word.Paragraph mPara2;
-                    mPara2 = aDoc.Content.Paragraphs.Add(ref missing);
+                    stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
                     object styleHeading19 = "Heading 1";
-                    mPara2.Range.set_Style(ref styleHeading19);
-                    mPara2.Range.Text = "گام آخر: محاسبه تعداد چیرگی";
-                    mPara2.Range.InsertParagraphAfter();
+                    stepHeading.Range.set_Style(ref styleHeading19);
+                    stepHeading.Range.Text = "گام آخر: محاسبه تعداد چیرگی";
+                    stepHeading.Range.InsertParagraphAfter();
 
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
                     mNormalParagraph.Range.Text = "...";
@@ -667,14 +666,14 @@ namespace topsis3
 
                     // The result table has two columns: alternative name and dominance count, with
                     // one row per alternative plus the header row.
-                    miiTable1 = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, 2, ref missing, ref missing);
-                    miiTable1.Borders.Enable = 1;
-                    miiTable1.Cell(1, 1).Range.Text = "نتیجه"; 
-                    miiTable1.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                    miiTable1.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
-                    miiTable1.Cell(1, 2).Range.Text = "تعداد چیرگی";
-                    miiTable1.Cell(1, 2).Shading.BackgroundPatternColor = WdColor.wdColorGray25;
-                    miiTable1.Cell(1, 2).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable = aDoc.Tables.Add(mNormalParagraph.Range, x + 1, 2, ref missing, ref missing);
+                    wordTable.Borders.Enable = 1;
+                    wordTable.Cell(1, 1).Range.Text = "نتیجه"; 
+                    wordTable.Cell(1, 1).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                    wordTable.Cell(1, 1).Shading.BackgroundPatternColor = WdColor.wdColorBrightGreen;
+                    wordTable.Cell(1, 2).Range.Text = "تعداد چیرگی";
+                    wordTable.Cell(1, 2).Shading.BackgroundPatternColor = WdColor.wdColorGray25;
+                    wordTable.Cell(1, 2).Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                     for (int l = 9; l < x + 8 + 1; l++)
                     {
 
@@ -682,7 +681,7 @@ namespace topsis3
                         // follows whatever order those result controls hold, which need not match
                         // the input order.
                         System.Windows.Forms.TextBox soton = this.Controls.Find("tbnnn" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell(l - 7, 1);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell(l - 7, 1);
                         c1.Range.Text = soton.Text;
                         c1.Range.Font.Bold = 1;
                         c1.Range.Font.Name = "verdana";
@@ -699,7 +698,7 @@ namespace topsis3
                         // on the form, not recomputed. The form must already show the results from
                         // the last calculation.
                         System.Windows.Forms.TextBox tbnr = this.Controls.Find("tbnr" + l, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        Microsoft.Office.Interop.Word.Cell c1 = miiTable1.Cell( l - 7, 2);
+                        Microsoft.Office.Interop.Word.Cell c1 = wordTable.Cell( l - 7, 2);
                         c1.Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                         c1.Range.Text = tbnr.Text;
                     }
