@@ -8,15 +8,9 @@
  */
 using System;
 using System.Linq;
-using System.IO.Compression;
 using System.Windows.Forms;
-using System.Management;
-using System.Xml.Serialization;
-using System.Xml.Xsl;
-using Microsoft.VisualBasic;
 using topsis3.Properties;
 using System.Drawing;
-using System.Windows.Forms.DataVisualization.Charting;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace topsis3
@@ -41,12 +35,11 @@ namespace topsis3
                     Settings.Default.t_int_save += 1;
                     Settings.Default.Save();
                     Excel.Application oXL;
-                    Excel._Workbook oWB;
                     Excel._Worksheet oSheet;
 
                     oXL = new Excel.Application();
 
-                    oWB = (Excel._Workbook)(oXL.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet));
+                    oXL.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
                     oSheet = (Excel._Worksheet)oXL.ActiveSheet;
                     // Excel is shown before the cells are written, so the sheet fills while the
                     // user watches; the instance is left open for the user.
@@ -65,8 +58,7 @@ namespace topsis3
                         oSheet.Cells[1, (i - 7)] = nameBox.Text;
                         oSheet.Cells[1, i - 7].Interior.Color =
                       System.Drawing.ColorTranslator.ToOle(Color.Aqua);
-                        var cb2 = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        oSheet.Cells[i - 7, 1] = cb2.Text;
+                        oSheet.Cells[i - 7, 1] = nameBox.Text;
                         oSheet.Cells[i - 7, 1].Interior.Color =
                        System.Drawing.ColorTranslator.ToOle(Color.Aqua);
                         // j selects the sheet row and i the column, so the matrix is read as [row,
@@ -110,14 +102,13 @@ namespace topsis3
                     Settings.Default.t_int_save += 1;
                     Settings.Default.Save();
                     Excel.Application oXL;
-                    Excel._Workbook oWB;
                     Excel._Worksheet oSheet;
 
                     oXL = new Excel.Application();
 
                     // Mirrors the first handler's workbook setup. Only the title text and the
                     // array discordance_flags differ.
-                    oWB = (Excel._Workbook)(oXL.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet));
+                    oXL.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
                     oSheet = (Excel._Worksheet)oXL.ActiveSheet;
                     oXL.Visible = true;
                     oSheet.Cells[1, 1] = "بولینی ناهماهنگی";
@@ -129,8 +120,7 @@ namespace topsis3
                         oSheet.Cells[1, (i - 7)] = nameBox.Text;
                         oSheet.Cells[1, i - 7].Interior.Color =
                       System.Drawing.ColorTranslator.ToOle(Color.Aqua);
-                        var cb2 = Controls.Find("tbsoton" + i, true).FirstOrDefault() as System.Windows.Forms.TextBox;
-                        oSheet.Cells[i - 7, 1] = cb2.Text;
+                        oSheet.Cells[i - 7, 1] = nameBox.Text;
                         oSheet.Cells[i - 7, 1].Interior.Color =
                        System.Drawing.ColorTranslator.ToOle(Color.Aqua);
                         for (int j = 9; j <= x + 8; j++)

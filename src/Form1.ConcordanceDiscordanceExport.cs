@@ -29,7 +29,7 @@ namespace topsis3
 
 
                 Microsoft.Office.Interop.Excel.Application ExcelApp = new Microsoft.Office.Interop.Excel.Application();
-                var book = ExcelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
+                ExcelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
 
                 var worksheet = ExcelApp.ActiveSheet as Microsoft.Office.Interop.Excel.Worksheet;
                 ExcelApp.Visible = true;
@@ -46,8 +46,7 @@ namespace topsis3
                     TextBox textbox = Controls.Find("tbsoton" + i, true).FirstOrDefault() as TextBox;
                     worksheet.Cells[1, i - 7] = textbox.Text;
                     worksheet.Cells[1, i - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
-                    TextBox textbox2 = Controls.Find("tbsoton" + i, true).FirstOrDefault() as TextBox;
-                    worksheet.Cells[i - 7, 1] = textbox2.Text;
+                    worksheet.Cells[i - 7, 1] = textbox.Text;
                     worksheet.Cells[i - 7, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
                     for (int j = 9; j <= x + 8; j++)
                     {
@@ -86,7 +85,7 @@ namespace topsis3
                 Properties.Settings.Default.Save();
 
                 Microsoft.Office.Interop.Excel.Application ExcelApp = new Microsoft.Office.Interop.Excel.Application();
-                var book = ExcelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
+                ExcelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
 
                 var worksheet = ExcelApp.ActiveSheet as Microsoft.Office.Interop.Excel.Worksheet;
                 ExcelApp.Visible = true;
@@ -97,8 +96,7 @@ namespace topsis3
                     TextBox textbox = Controls.Find("tbsoton" + i, true).FirstOrDefault() as TextBox;
                     worksheet.Cells[1, i - 7] = textbox.Text;
                     worksheet.Cells[1, i - 7].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
-                    TextBox textbox2 = Controls.Find("tbsoton" + i, true).FirstOrDefault() as TextBox;
-                    worksheet.Cells[i - 7, 1] = textbox2.Text;
+                    worksheet.Cells[i - 7, 1] = textbox.Text;
                     worksheet.Cells[i - 7, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Aqua);
                     for (int j = 9; j <= x + 8; j++)
                     {

@@ -38,7 +38,7 @@ namespace topsis3
                 Properties.Settings.Default.Save();
 
                 Excel.Application xlApp = new Excel.Application();
-                Excel.Workbook xlWorkBook = xlApp.Workbooks.Add(Excel.XlSheetType.xlWorksheet);
+                xlApp.Workbooks.Add(Excel.XlSheetType.xlWorksheet);
                 Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlApp.ActiveSheet;
 
                 xlApp.Visible = true;
@@ -57,8 +57,7 @@ namespace topsis3
 
                     // The same box labels both column kj-7 and row kj-7, so row and column headers
                     // line up.
-                    TextBox t2 = Controls.Find("tbsoton" + kj, true).FirstOrDefault() as TextBox;
-                    xlWorkSheet.Cells[kj-7, 1] = t2.Text;
+                    xlWorkSheet.Cells[kj-7, 1] = nameBox.Text;
                     xlWorkSheet.Cells[kj-7, 1].Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.Aqua);
 
                     for (int ki = 9; ki <= x + 8; ki++)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
 using System.ComponentModel;
-using System.IO;
 
 namespace topsis3
 {
@@ -101,8 +100,6 @@ namespace topsis3
                 cell_width++;
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
-                    // chk is looked up but not used.
-                    CheckBox chk = Controls.Find("chk" + (h1 - 8), true).FirstOrDefault() as CheckBox;
                     TextBox weight_box = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
                     TextBox name_box = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
                     name_box.Size = weight_box.Size = new Size(cell_width, 20);
@@ -138,7 +135,6 @@ namespace topsis3
                 cell_width--;
                 for (int h1 = 9; h1 <= y + 8; h1++)
                 {
-                    CheckBox chk = Controls.Find("chk" + (h1 - 8), true).FirstOrDefault() as CheckBox;
                     TextBox weight_box = Controls.Find("tbv" + h1, true).FirstOrDefault() as TextBox;
                     TextBox name_box = Controls.Find("tbsatr" + h1, true).FirstOrDefault() as TextBox;
                     name_box.Size = weight_box.Size = new Size(cell_width, 20);

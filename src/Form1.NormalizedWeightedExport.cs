@@ -1,20 +1,13 @@
-#define TRACE
-
 namespace topsis3
 {
     using Microsoft.Office.Interop.Excel;
     using System;
     using System.Drawing;
-
     using System.Windows.Forms;
-
-
     using System.Linq;
-    using System.Resources;
 
     public partial class Form1 : Form
     {
-        //-----------------------------------------
         private void ماتریسنرمالشدهToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!create_matris)
@@ -35,7 +28,7 @@ namespace topsis3
                     Properties.Settings.Default.Save();
 
                     var application = new Microsoft.Office.Interop.Excel.Application();
-                    var workbook = application.Workbooks.Add(XlSheetType.xlWorksheet);
+                    application.Workbooks.Add(XlSheetType.xlWorksheet);
                     var worksheet = (Worksheet)application.ActiveSheet;
 
                     // Excel is shown before the cells are filled, so the user watches them appear.
@@ -86,7 +79,6 @@ namespace topsis3
 
             }
         }
-        //-----------------------------------------
         private void ماتریسوزینToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!create_matris)
@@ -106,7 +98,7 @@ namespace topsis3
 
 
                     var application = new Microsoft.Office.Interop.Excel.Application();
-                    var workbook = application.Workbooks.Add(XlSheetType.xlWorksheet);
+                    application.Workbooks.Add(XlSheetType.xlWorksheet);
                     var worksheet = (Worksheet)application.ActiveSheet;
 
                     application.Visible = true;

@@ -7,16 +7,12 @@
  */
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Management ;
 
 namespace topsis3
 {
     public partial class Form1 : Form
 	{
-		// Methods
 		private void بازکردنToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (Properties.Settings.Default.tbs != "EL110")

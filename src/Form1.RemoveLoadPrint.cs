@@ -1,14 +1,10 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 using Microsoft.Win32;
-using System.Management;
 namespace topsis3
 {
     public partial class Form1 : Form

@@ -32,8 +32,7 @@ namespace topsis3
                     // Creates the Excel application, as the other exports do. If creation
                     // fails, the exception goes to the catch below.
                     Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-                    Microsoft.Office.Interop.Excel.Workbook
-                      workbook = excelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
+                    excelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
                     Microsoft.Office.Interop.Excel.Worksheet
                       Excel_Sheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
                     // Making Excel visible here, before any cells are written, lets the user watch

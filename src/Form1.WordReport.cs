@@ -1,11 +1,7 @@
 using System;
-using System.Drawing;
-using System.Drawing.Text;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Word;
 using System.Linq;
-using System.Management;
 namespace topsis3
 {
     public partial class Form1 : Form
@@ -175,8 +171,7 @@ namespace topsis3
                     mNormalParagraph.Range.Collapse(ref collapseEnd);
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading12 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading12);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام دوم : نرمالسازی یا بی مقیاس کردن ماتریس";
                      stepHeading.Range.InsertParagraphAfter();
                      mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
@@ -238,8 +233,7 @@ namespace topsis3
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading13 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading13);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام سوم : وزن دهی به ماتریس نرمال شده";
                     stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
@@ -297,8 +291,7 @@ namespace topsis3
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading14 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading14);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام چهارم : تشکیل مجموعه هماهنگی";
                     stepHeading.Range.InsertParagraphAfter();
 
@@ -376,8 +369,7 @@ namespace topsis3
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading15 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading15);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام پنجم : تشکیل مجموعه ناهماهنگی";
                     stepHeading.Range.InsertParagraphAfter();
 
@@ -447,8 +439,7 @@ namespace topsis3
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading16 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading16);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام ششم : تشکیل ماتریس بولینی هماهنگی";
                     stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
@@ -517,8 +508,7 @@ namespace topsis3
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading17 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading17);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام هفتم : تشکیل ماتریس بولینی ناهماهنگی";
                     stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
@@ -587,8 +577,7 @@ namespace topsis3
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
 
-                    object styleHeading18 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading18);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام هشتم : تشکیل ماتریس چیرگی نهایی";
                     stepHeading.Range.InsertParagraphAfter();
                     mNormalParagraph = aDoc.Paragraphs.Add(ref missing);
@@ -655,8 +644,7 @@ namespace topsis3
 
 
                     stepHeading = aDoc.Content.Paragraphs.Add(ref missing);
-                    object styleHeading19 = "Heading 1";
-                    stepHeading.Range.set_Style(ref styleHeading19);
+                    stepHeading.Range.set_Style(ref styleHeading1);
                     stepHeading.Range.Text = "گام آخر: محاسبه تعداد چیرگی";
                     stepHeading.Range.InsertParagraphAfter();
 

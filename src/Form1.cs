@@ -10,7 +10,6 @@
  * calculation_done, and the result arrays are form fields shared by these methods.
  */
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -134,7 +133,6 @@ namespace topsis3
                         }
                     }
 
-                    decision_index = 0;
                     int normalized_index = 0;
                     // Vector normalisation per criterion: each value is divided by the square root
                     // of the sum of squares of its column, and the result goes into normalized_values in the
@@ -162,7 +160,6 @@ namespace topsis3
                             normalized_index++;
                         }
                     }
-                    decision_index = 0;
                     normalized_index = 0;
                     int weighted_index = 0;
                     for (int yy = 9; yy <= y + 8; yy++)
@@ -183,7 +180,6 @@ namespace topsis3
                         }
                     }
                     #region جواب مثبت و منفی
-                    double[] array10 = new double[y];
                     double[,,] concordant_sets = new double[x, x, y];
                     double[,,] discordant_sets = new double[x, x, y];
 
@@ -290,8 +286,6 @@ namespace topsis3
                         }
                         progressBar1.Value = (xx * 100) / (x + 8);
                     }
-                    double[,] array15 = new double[x, x];
-                    double[,] array16 = new double[x, x];
                     double[,] discordance_index = new double[x, x];
 
                     // For the discordance index of a pair, max_all is the largest difference over all
@@ -305,8 +299,7 @@ namespace topsis3
                         for (int other_alt = 9; other_alt <= x + 8; other_alt++)
                         {
                             // max_all starts from the first criterion's difference. On the diagonal
-                            // the loop body is skipped, so max_all keeps the -95 marker for array15,
-                            // while discordance_index gets -94.
+                            // the loop body is skipped, and discordance_index gets -94.
                             double max_all = abs_differences[xx - 9, other_alt - 9, 0];
                             double max_discordant = 0;
 
@@ -326,12 +319,7 @@ namespace topsis3
                                         }
                                     }
                                 }
-                                else
-                                {
-                                }
                             }
-                            array16[xx - 9, other_alt - 9] = max_discordant;
-                            array15[xx - 9, other_alt - 9] = max_all;
 
                             if (other_alt != xx)
                             {
@@ -424,7 +412,6 @@ namespace topsis3
                     // dominance_counts keeps the scores on the form, while remaining is a working copy that the
                     // ranking below overwrites.
                     double[] remaining = new double[x];
-                    double[] array7 = new double[x];
 
                     for (int xx = 9; xx <= x + 8; xx++)
                     {
@@ -482,7 +469,7 @@ namespace topsis3
                     // Among equal scores the earlier index wins.
                     for (int rank = 9; rank <= x + 8; rank++)
                     {
-                        double max = remaining[0]; ;
+                        double max = remaining[0];
                         int best = 9;
                         for (int candidate = 9; candidate <= x + 8; candidate++)
                         {

@@ -98,12 +98,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public interface _Workbook
-    {
-        void Close(object SaveChanges, object Filename, object RouteWorkbook);
-    }
-
-    public class Workbook : _Workbook
+    public class Workbook
     {
         internal Worksheet Sheet = new Worksheet();
 
